@@ -1,0 +1,126 @@
+using System.Collections.Generic;
+using System.Threading;
+
+namespace SytaVik
+{
+	public class Performer
+	{
+		private Queue<Task> _tasks;
+		private bool _isExecuting;
+		private System.EventHandler<TasksExecutionEventArgs> _stateChanged;
+		private MainForm templForm;
+		public MainForm MainForm
+		{
+			get
+			{
+				return this.templForm;
+			}
+			set
+			{
+				this.templForm = value;
+			}
+		}
+		public event System.EventHandler<TasksExecutionEventArgs> TasksExecutionStateChanged
+		{
+			add
+			{
+				System.EventHandler<TasksExecutionEventArgs> eventHandler = this._stateChanged;
+				System.EventHandler<TasksExecutionEventArgs> eventHandler2;
+				do
+				{
+					eventHandler2 = eventHandler;
+					System.EventHandler<TasksExecutionEventArgs> value2 = (System.EventHandler<TasksExecutionEventArgs>)System.Delegate.Combine(eventHandler2, value);
+					eventHandler = System.Threading.Interlocked.CompareExchange<System.EventHandler<TasksExecutionEventArgs>>(ref this._stateChanged, value2, eventHandler2);
+				}
+				while (eventHandler != eventHandler2);
+			}
+			remove
+			{
+				System.EventHandler<TasksExecutionEventArgs> eventHandler = this._stateChanged;
+				System.EventHandler<TasksExecutionEventArgs> eventHandler2;
+				do
+				{
+					eventHandler2 = eventHandler;
+					System.EventHandler<TasksExecutionEventArgs> value2 = (System.EventHandler<TasksExecutionEventArgs>)System.Delegate.Remove(eventHandler2, value);
+					eventHandler = System.Threading.Interlocked.CompareExchange<System.EventHandler<TasksExecutionEventArgs>>(ref this._stateChanged, value2, eventHandler2);
+				}
+				while (eventHandler != eventHandler2);
+			}
+		}
+		public void AddTask(Task task)
+		{
+			IEActionPreStartRequest.Instance.Reset();
+			FFActionPreStartRequest.Instance.Reset();
+			GHActionPreStartRequest.Instance.Reset();
+			SimpleActionPreStartRequest.Instance.Reset();
+			SkypeActionPreStartRequest.Instance.Reset();
+			if (task.Actions != null && task.Actions.Count > 0)
+			{
+				this._tasks.Enqueue(task);
+				this.RunCleaning();
+			}
+		}
+		private void RunCleaning()
+		{
+			if (!this._isExecuting)
+			{
+				this._isExecuting = true;
+				new Thread(new ThreadStart(this.MainExecutionLoop))
+				{
+					IsBackground = true,
+					Priority = System.Threading.ThreadPriority.Normal
+				}.Start();
+			}
+		}
+		public Performer()
+		{
+			this._tasks = new Queue<Task>();
+		}
+		private void MainExecutionLoop()
+		{
+			while (this._tasks.Count > 0)
+			{
+				Task task = this._tasks.Dequeue();
+				System.EventHandler<TasksExecutionEventArgs> stateChanged = this._stateChanged;
+				if (stateChanged != null)
+				{
+					stateChanged(this, new TasksExecutionEventArgs(task, TaskState.STARTED));
+				}
+				try
+				{
+					foreach (ActionBase current in task.Actions)
+					{
+						if (current.RequestActionReady())
+						{
+							current.Task.LastExecutionDate = new System.DateTime?(System.DateTime.Now);
+							current.Execute();
+						}
+					}
+				}
+				finally
+				{
+					this._isExecuting = false;
+					task.IsExecuting = false;
+					if (CommonUtils.IsCycleExecution(task))
+					{
+						task.ActivationDate = System.DateTime.Now;
+					}
+					else
+					{
+						task.IsActive = false;
+					}
+					StatisticUtils.IncrementCurrentDayTasksStatistic();
+					if (SkypeActionPreStartRequest.Instance.SkypeClosedFlag)
+					{
+						CommonUtils.OpenSkype();
+					}
+					if (stateChanged != null)
+					{
+						TaskState taskState = TaskState.FINISHED;
+						stateChanged(this, new TasksExecutionEventArgs(task, taskState));
+					}
+				}
+			}
+		}
+	}
+}
