@@ -17,7 +17,7 @@ namespace SytaVik {
             try {
                 foreach (WipeEntry we in Task.WipeInfo.WipeEntries) {
                     if (we.FileSystemEntryType == FileSystemEntryType.FILE) {
-                        Wipe.WipeFile(we.Path, 1);
+                        Wipe.WipeFile(we.Path, Task.WipeInfo.PassesNumber);
                     }
                     else if (we.FileSystemEntryType == FileSystemEntryType.FOLDER) {
                         WipeFolder(we.Path);
@@ -32,7 +32,7 @@ namespace SytaVik {
             string[] files = Directory.GetFiles(path);
 
             foreach (string f in files) {
-                Wipe.WipeFile(f, 1);
+                Wipe.WipeFile(f, Task.WipeInfo.PassesNumber);
             }
 
             string[] subs = Directory.GetDirectories(path);

@@ -33,14 +33,16 @@ namespace SytaVik
 		private static System.Drawing.Rectangle ParsePositionStr(string s)
 		{
 			System.Drawing.Rectangle result = default(System.Drawing.Rectangle);
-			string[] array = s.Split(new string[]
+			int[] array = new int[4];
+			System.Text.RegularExpressions.MatchCollection numbers = System.Text.RegularExpressions.Regex.Matches(s, "\\d+");
+			for (int i = 0; i < numbers.Count && i < array.Length; i++)
 			{
-				","
-			}, System.StringSplitOptions.RemoveEmptyEntries);
-			int x = System.Convert.ToInt32(array[0]);
-			int y = System.Convert.ToInt32(array[1]);
-			int width = System.Convert.ToInt32(array[2]);
-			int height = System.Convert.ToInt32(array[3]);
+				array[i] = System.Convert.ToInt32(numbers[i].Value);
+			}
+			int x = array[0];
+			int y = array[1];
+			int width = array[2];
+			int height = array[3];
 			result.X = x;
 			result.Y = y;
 			result.Width = width;

@@ -16,6 +16,16 @@ namespace SytaVik
         internal static int m_TrialPeriod = 0;
         #endregion
 
+        #region Properties
+        public static int TrialDaysRemaining {
+            get { return m_TrialPeriod; }
+        }
+
+        public static string AppId {
+            get { return m_registered == true ? m_rUserName : null; }
+        }
+        #endregion
+
         #region Methods
         /// <summary>
         /// Returns true only when the stored key matches the one derived from the stored user name;

@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Threading;
+using CommonServices;
 
 namespace SytaVik {
     public partial class OrganizerForm : Form {

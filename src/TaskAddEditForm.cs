@@ -355,10 +355,10 @@ namespace SytaVik
             task.WipeInfo.PassesNumber = stepWipeFilesControl.GetPassesNumber();
             task.WipeInfo.WipeDrives = stepWipeFreeSpaceControl.GetWipeDrives();
             // Saving resets the schedule anchor to now and clears the last run, so
-            // AFTER_SPECIFIED_PERIOD and AT_INTERVAL count from this moment even for edited tasks.
+            // AFTER_TIME_EXPIRES and AT_INTERVAL count from this moment even for edited tasks.
             task.ActivationDate = DateTime.Now;
             task.LastExecutionDate = null;
-            task.TaskExecutionStep = task.IsActive ? TaskExecutionStep.WAITING_FOR_EXECUTION : TaskExecutionStep.NONE;
+            task.TaskExecutionStep = task.IsActive ? TaskExecutionStep.Awaiting : TaskExecutionStep.Default;
             task.Actions.ForEach(action => action.Task = Task);
         }
 

@@ -30,7 +30,7 @@ namespace SytaVik
                                                (DateTime.Now.Subtract(task.LastExecutionDate.Value).TotalSeconds <= INTERVAL_IN_SECONDS);
             if (task.IsActive)
             {
-                if (task.ScheduleMode == ScheduleMode.AFTER_SPECIFIED_PERIOD)
+                if (task.ScheduleMode == ScheduleMode.AFTER_TIME_EXPIRES)
                 {
                     if (taskHasBeenExecutedRecently)
                         return result;

@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace SytaVik
+{
+    public class CustomTreeView : TreeView
+    {
+    }
+}

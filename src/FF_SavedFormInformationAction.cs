@@ -1,0 +1,41 @@
+using System;
+using System.IO;
+
+namespace SytaVik
+{
+    [Serializable]
+    public class FF_SavedFormInformationAction : ActionBase
+    {
+        public FF_SavedFormInformationAction()
+        {
+            Init();
+        }
+
+        public override void Init()
+        {
+            _actionPreStartRequest = FFActionPreStartRequest.Instance;
+        }
+
+        public override bool Execute()
+        {
+            bool result = false;
+            try
+            {
+                string projDir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\Mozilla\Firefox\Profiles\");
+                foreach (string profileDir in Directory.GetDirectories(projDir))
+                {
+                    try
+                    {
+                        File.Delete(Path.Combine(profileDir, "formhistory.sqlite"));
+                    }
+                    catch { }
+                }
+                result = true;
+            }
+            catch
+            {
+            }
+            return result;
+        }
+    }
+}

@@ -1,0 +1,34 @@
+using System;
+using System.IO;
+
+namespace SytaVik
+{
+    [Serializable]
+    public class GH_SavedFormInformationAction : ActionBase
+    {
+        public GH_SavedFormInformationAction()
+        {
+            Init();
+        }
+
+        public override void Init()
+        {
+            _actionPreStartRequest = GHActionPreStartRequest.Instance;
+        }
+
+        public override bool Execute()
+        {
+            bool result = false;
+            try
+            {
+                string dataPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), @"Google\Chrome\User Data\Default");
+                CommonUtils.ClearGHTable(Path.Combine(dataPath, "Web Data"), "autofill");
+                result = true;
+            }
+            catch
+            {
+            }
+            return result;
+        }
+    }
+}
