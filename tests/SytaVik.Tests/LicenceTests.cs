@@ -22,6 +22,7 @@ namespace SytaVik.Tests
             Registry.CurrentUser.DeleteSubKeyTree(TrialKey, false);
 
             MainForm form = ShowMainForm();
+            Find<Button>(form, "btnNavAbout").PerformClick();
 
             Assert.True(form.Visible);
             AboutPanel about = Find<AboutPanel>(form, "aboutPanel");

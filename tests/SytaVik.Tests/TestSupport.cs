@@ -31,7 +31,13 @@ namespace SytaVik.Tests
         public virtual void Dispose()
         {
             foreach (Form form in new List<Form>(OpenForms()))
-                form.Dispose();
+            {
+                if (form.GetType().Assembly == typeof(MainForm).Assembly)
+                {
+                    form.Close();
+                    form.Dispose();
+                }
+            }
         }
 
         protected static IEnumerable<Form> OpenForms()
