@@ -23,6 +23,7 @@ namespace SytaVik
 		{
 			if (!this._noReplyFlag)
 			{
+				this._result = false;
 				if (System.Diagnostics.Process.GetProcessesByName("firefox").Length <= 0)
 				{
 					this._result = true;

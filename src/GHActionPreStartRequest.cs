@@ -19,6 +19,7 @@ namespace SytaVik {
 
         public override bool RequestActionReady() {
             if (!_noReplyFlag) {
+                _ready = false;
                 Process[] chPs = Process.GetProcessesByName(StringTable.Get(5524));
                 if (chPs.Length <= 0) {
                     _ready = true;

@@ -13,7 +13,7 @@ namespace SytaVik.Tests
     /// </summary>
     public class AboutTests : UiTest
     {
-        private static readonly string Stubs = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs"));
+        internal static readonly string Stubs = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs"));
 
         private Process StartUpdateServer(string version, byte[] installer)
         {

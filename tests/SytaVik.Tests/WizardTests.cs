@@ -55,5 +55,60 @@ namespace SytaVik.Tests
             Assert.Equal("ERROR_CAPTION_STEP_1", caption);
             Assert.True(Find<Control>(form, "stepsTreeView").Visible);
         }
+
+        private static string NextCaption(TaskAddEditForm form, string button)
+        {
+            string caption = null;
+            AnswerDialog<Form>(() => Find<PNGButton>(form, button).PerformClick(), dialog =>
+            {
+                caption = dialog.Text;
+                dialog.Close();
+            });
+            return caption;
+        }
+
+        [Fact]
+        public void EachStepShowsItsValidationMessage()
+        {
+            ShowMainForm();
+            TaskAddEditForm form = new TaskAddEditForm(false, null);
+            form.Show();
+            Leaf(form, "Organizer", "Alarm clock").Checked = true;
+            Leaf(form, "File System cleanup", "Wipe files or folders").Checked = true;
+            Find<PNGButton>(form, "pngButton4").PerformClick();
+
+            Assert.Equal("ERROR_CAPTION_STEP_2_NOTIFY", NextCaption(form, "pngButton4"));
+            Find<TextBox>(form, "tbRemindText").Text = "Back up";
+            Find<TextBox>(form, "tbPauseSeconds").Text = "75";
+            Assert.Equal("ERROR_CAPTION_STEP_2", NextCaption(form, "pngButton4"));
+            Find<TextBox>(form, "tbPauseSeconds").Text = "5";
+            Find<PNGButton>(form, "pngButton4").PerformClick();
+
+            Assert.Equal("ERROR_CAPTION_STEP_4", NextCaption(form, "pngButton4"));
+        }
+
+        [Fact]
+        public void EditedTaskKeepsItsIdentityAndTakesTheNewValues()
+        {
+            ShowMainForm();
+            Task task = NewTask(new FF_CookiesAction());
+            task.Name = "Old";
+            task.MValueAfter = 5;
+            TaskAddEditForm form = new TaskAddEditForm(true, task);
+            form.Show();
+            Assert.True(Leaf(form, "Firefox cleanup", "Cookies").Checked);
+            Find<TextBox>(form, "nameTextBox").Text = "New";
+            Find<PNGButton>(form, "pngButton4").PerformClick();
+            Assert.Equal("5", Find<TextBox>(form, "textBoxMinuteAfter").Text);
+            Find<TextBox>(form, "textBoxMinuteAfter").Text = "0";
+            Assert.Equal("ERROR_CAPTION_STEP_6", NextCaption(form, "pngButton5"));
+            Find<TextBox>(form, "textBoxMinuteAfter").Text = "7";
+            Find<PNGButton>(form, "pngButton5").PerformClick();
+
+            Assert.Same(task, form.Task);
+            Assert.Equal("New", task.Name);
+            Assert.Equal(7, task.MValueAfter);
+            Assert.IsType<FF_CookiesAction>(Assert.Single(task.Actions));
+        }
     }
 }
