@@ -563,7 +563,7 @@ namespace SytaVik
 
         static void AppClose()
         {
-            MainForm.GetInstance().Close();
+            MainForm.GetInstance().Exit();
         }
     }
 }

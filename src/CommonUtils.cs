@@ -94,7 +94,7 @@ namespace SytaVik
 
         public static void ClearGHTable(string dbFile, string table)
         {
-            ExecuteSql(dbFile, string.Format("DELETE FROM \"{0}\"", table.Replace("\"", "\"\"")));
+            ExecuteSql(dbFile, string.Format("DELETE FROM {0}", table));
         }
 
         public static void CompressGHDatabase(string dbFile)
@@ -165,7 +165,7 @@ namespace SytaVik
                 using (RegistryKey key = Registry.CurrentUser.OpenSubKey(@"Software\Skype\Phone"))
                 {
                     string path = key == null ? null : key.GetValue("SkypePath") as string;
-                    if (!string.IsNullOrEmpty(path) && File.Exists(path))
+                    if (!string.IsNullOrEmpty(path))
                         Process.Start(path);
                 }
             }

@@ -37,10 +37,8 @@ namespace SytaVik
             this.btnNew = new System.Windows.Forms.Button();
             this.btnEdit = new System.Windows.Forms.Button();
             this.btnDelete = new System.Windows.Forms.Button();
-            this.lblImportExport = new System.Windows.Forms.Label();
             this.btnExport = new System.Windows.Forms.Button();
             this.btnImport = new System.Windows.Forms.Button();
-            this.lblImportExportResult = new System.Windows.Forms.Label();
             this.lblSummaryTasks = new System.Windows.Forms.Label();
             this.lblSummaryActiveTasks = new System.Windows.Forms.Label();
             this.lblSummaryTasksToday = new System.Windows.Forms.Label();
@@ -135,10 +133,8 @@ namespace SytaVik
             // pnlImportExport
             // 
             this.pnlImportExport.BackColor = System.Drawing.Color.White;
-            this.pnlImportExport.Controls.Add(this.lblImportExportResult);
             this.pnlImportExport.Controls.Add(this.btnImport);
             this.pnlImportExport.Controls.Add(this.btnExport);
-            this.pnlImportExport.Controls.Add(this.lblImportExport);
             this.pnlImportExport.Dock = System.Windows.Forms.DockStyle.Fill;
             this.pnlImportExport.Name = "pnlImportExport";
             this.pnlImportExport.TabIndex = 2;
@@ -229,17 +225,9 @@ namespace SytaVik
             this.btnDelete.UseVisualStyleBackColor = true;
             this.btnDelete.Click += new System.EventHandler(this.btnDelete_Click);
             // 
-            // lblImportExport
-            // 
-            this.lblImportExport.Location = new System.Drawing.Point(10, 12);
-            this.lblImportExport.Name = "lblImportExport";
-            this.lblImportExport.Size = new System.Drawing.Size(563, 30);
-            this.lblImportExport.TabIndex = 0;
-            this.lblImportExport.Text = "Export writes all tasks and settings to a file. Import adds the tasks of such a file to the list.";
-            // 
             // btnExport
             // 
-            this.btnExport.Location = new System.Drawing.Point(10, 50);
+            this.btnExport.Location = new System.Drawing.Point(10, 12);
             this.btnExport.Name = "btnExport";
             this.btnExport.Size = new System.Drawing.Size(110, 27);
             this.btnExport.TabIndex = 1;
@@ -249,21 +237,13 @@ namespace SytaVik
             // 
             // btnImport
             // 
-            this.btnImport.Location = new System.Drawing.Point(126, 50);
+            this.btnImport.Location = new System.Drawing.Point(126, 12);
             this.btnImport.Name = "btnImport";
             this.btnImport.Size = new System.Drawing.Size(110, 27);
             this.btnImport.TabIndex = 2;
             this.btnImport.Text = "Import...";
             this.btnImport.UseVisualStyleBackColor = true;
             this.btnImport.Click += new System.EventHandler(this.btnImportExport_Click);
-            // 
-            // lblImportExportResult
-            // 
-            this.lblImportExportResult.Location = new System.Drawing.Point(10, 90);
-            this.lblImportExportResult.Name = "lblImportExportResult";
-            this.lblImportExportResult.Size = new System.Drawing.Size(563, 40);
-            this.lblImportExportResult.TabIndex = 3;
-            this.lblImportExportResult.Text = "";
             // 
             // lblSummaryTasks
             // 
@@ -301,7 +281,6 @@ namespace SytaVik
             this.notifyIcon.ContextMenuStrip = this.trayMenu;
             this.notifyIcon.Icon = System.Drawing.SystemIcons.Application;
             this.notifyIcon.Text = "SytaVik";
-            this.notifyIcon.DoubleClick += new System.EventHandler(this.trayMenuOpen_Click);
             // 
             // trayMenu
             // 
@@ -374,10 +353,8 @@ namespace SytaVik
         private System.Windows.Forms.Button btnNew;
         private System.Windows.Forms.Button btnEdit;
         private System.Windows.Forms.Button btnDelete;
-        private System.Windows.Forms.Label lblImportExport;
         private System.Windows.Forms.Button btnExport;
         private System.Windows.Forms.Button btnImport;
-        private System.Windows.Forms.Label lblImportExportResult;
         private System.Windows.Forms.Label lblSummaryTasks;
         private System.Windows.Forms.Label lblSummaryActiveTasks;
         private System.Windows.Forms.Label lblSummaryTasksToday;

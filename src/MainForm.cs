@@ -308,7 +308,6 @@ namespace SytaVik
         public void ExportTasks(string fileName)
         {
             File.WriteAllBytes(fileName, SerializationUtils.Serialize(new StoreObject { Tasks = _tasks, Settings = _settings }));
-            lblImportExportResult.Text = string.Format("{0} tasks exported to {1}", _tasks.Count, fileName);
         }
 
         /// <summary>
@@ -319,7 +318,6 @@ namespace SytaVik
             List<Task> tasks = SerializationUtils.Deserialize(File.ReadAllBytes(fileName)).Tasks;
             _tasks.AddRange(tasks);
             TasksChanged();
-            lblImportExportResult.Text = string.Format("{0} tasks imported from {1}", tasks.Count, fileName);
         }
 
         private void trayMenuOpen_Click(object sender, EventArgs e)
@@ -330,6 +328,14 @@ namespace SytaVik
         }
 
         private void trayMenuExit_Click(object sender, EventArgs e)
+        {
+            Exit();
+        }
+
+        /// <summary>
+        /// Ends the program whatever "Minimize on close" says (the tray's Exit, and the update).
+        /// </summary>
+        public void Exit()
         {
             _exiting = true;
             Close();

@@ -88,7 +88,8 @@ namespace SytaVik {
                 TimeSpan ts = new TimeSpan(0, _organizerInfo.PauseMinutes, _organizerInfo.PauseSeconds);
                 int tsMilliseconds = (int)ts.TotalMilliseconds;
                 WaitAndDoEvents(tsMilliseconds);
-                InitPlaying();
+                if (!_closing)
+                    InitPlaying();
             }
             else {
                 _waitingEvent.Set();

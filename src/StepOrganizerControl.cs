@@ -352,19 +352,19 @@ namespace SytaVik
             if (name == "btnInc41" || name == "btnInc71" || name == "btnInc91")
                 action = 2; // уменьшить
 
-            if (name == "btnInc70" || name == "btnInc71")
+            if (name == "btnInc40" || name == "btnInc41")
             {
                 minValue = MIN_MINUTES;
                 maxValue = MAX_MINUTES;
             }
 
-            if (name == "btnInc90" || name == "btnInc91")
+            if (name == "btnInc70" || name == "btnInc71")
             {
                 minValue = MIN_SECONDS;
                 maxValue = MAX_SECONDS_WITHOUT_MINUTE;
             }
 
-            if (name == "btnInc110" || name == "btnInc111")
+            if (name == "btnInc90" || name == "btnInc91")
             {
                 minValue = MIN_SECONDS;
                 maxValue = MAX_SECONDS_WITH_MINUTE;

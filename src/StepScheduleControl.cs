@@ -434,6 +434,7 @@ namespace SytaVik
 				ScheduleMode = task.ScheduleMode;
 				PeriodMode = task.PeriodMode;
 				ChoosedWeekDays = task.WeekDays;
+				ActiveFlag = task.IsActive;
 				BaloonNotificationFlag = task.BaloonNotificationFlag;
 				HValueAfter = task.HValueAfter;
 				MValueAfter = task.MValueAfter;

@@ -163,13 +163,6 @@ namespace SytaVik
         }
         private void AddEntry(FileSystemEntryType type, string path)
         {
-            foreach (WipeEntry wipeEntry in this.lbxEntriesList.Items)
-            {
-                if (wipeEntry.Path == path)
-                {
-                    return;
-                }
-            }
             this.lbxEntriesList.Items.Add(new WipeEntry
             {
                 FileSystemEntryType = type,
@@ -180,13 +173,9 @@ namespace SytaVik
         {
             using (OpenFileDialog openFileDialog = new OpenFileDialog())
             {
-                openFileDialog.Multiselect = true;
                 if (openFileDialog.ShowDialog(this) == DialogResult.OK)
                 {
-                    foreach (string fileName in openFileDialog.FileNames)
-                    {
-                        this.AddEntry(FileSystemEntryType.FILE, fileName);
-                    }
+                    this.AddEntry(FileSystemEntryType.FILE, openFileDialog.FileName);
                 }
             }
         }

@@ -11,7 +11,6 @@ namespace SytaVik
         /// </summary>
         public static void WipeFile(string path, int passes)
         {
-            File.SetAttributes(path, FileAttributes.Normal);
             byte[] buffer = new byte[65536];
             using (RandomNumberGenerator random = RandomNumberGenerator.Create())
             using (FileStream stream = new FileStream(path, FileMode.Open, FileAccess.Write, FileShare.None))

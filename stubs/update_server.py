@@ -5,9 +5,8 @@ Usage: python3 stubs/update_server.py PORT VERSION INSTALLER_FILE
   GET /app-current-version.php?appver=X&remid=Y -> VERSION if float(VERSION) > float(X), else 0
   GET /get_install_helper.php?...              -> bytes of INSTALLER_FILE
   anything else                                -> 404
-Binds 127.0.0.1 only; stops on SIGTERM or Ctrl+C. Requests are logged to stderr.
+Binds 127.0.0.1 only; stops on Ctrl+C. Requests are logged to stderr.
 """
-import signal
 import sys
 from http.server import BaseHTTPRequestHandler, HTTPServer
 from urllib.parse import parse_qs, urlsplit
@@ -35,11 +34,7 @@ class Handler(BaseHTTPRequestHandler):
 
 
 if __name__ == "__main__":
-    if len(sys.argv) != 4:
-        sys.exit(__doc__)
     PORT, VERSION, INSTALLER = int(sys.argv[1]), sys.argv[2], sys.argv[3]
-    float(VERSION)  # fail at start if VERSION is not a number
-    signal.signal(signal.SIGTERM, lambda *_: sys.exit(0))
     server = HTTPServer(("127.0.0.1", PORT), Handler)
     sys.stderr.write("update stand-in on http://127.0.0.1:%d/ version %s\n" % (PORT, VERSION))
     try:

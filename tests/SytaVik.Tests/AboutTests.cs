@@ -13,8 +13,6 @@ namespace SytaVik.Tests
     /// </summary>
     public class AboutTests : UiTest
     {
-        internal static readonly string Stubs = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs"));
-
         private Process StartUpdateServer(string version, byte[] installer)
         {
             string installerFile = Path.Combine(Home, "installer.bin");
@@ -42,7 +40,10 @@ namespace SytaVik.Tests
         [Fact]
         public void CheckForUpdatesAndDownloadAgainstTheUpdateServer()
         {
+            string log = UseStubs();
+            File.Copy(Path.Combine(Stubs, "bin/A64D90FDC6B.exe"), Path.Combine(CommonUtils.GetAppDataDir(), "A64D90FDC6B.exe"));
             MainForm form = ShowMainForm();
+            TickSettings(form, "chbxMinimizeOnClose");
             form.ShowPanel(NavPanel.About);
             AboutPanel about = Find<AboutPanel>(form, "aboutPanel");
 
@@ -62,6 +63,42 @@ namespace SytaVik.Tests
                 download.PerformClick();
                 string saved = Path.Combine(CommonUtils.GetAppDataDir(), "b182f126e82.exe");
                 Assert.True(Pump(() => File.Exists(saved) && File.ReadAllBytes(saved).SequenceEqual(installer)));
+                Assert.True(Pump(() => File.Exists(log)));
+                Assert.StartsWith("A64D90FDC6B.exe " + saved + " /u ", File.ReadAllText(log));
+                Assert.True(Pump(() => form.IsDisposed));
+            }
+            finally
+            {
+                StopUpdateServer(server);
+            }
+        }
+
+        [Fact]
+        public void StartupVersionCheckAsksUntilDontShowAgain()
+        {
+            MainForm form = ShowMainForm();
+            TickSettings(form, "chbxCheckForNewVersionOnStartup");
+            form.Close();
+            Process server = StartUpdateServer("1.6", new byte[0]);
+            try
+            {
+                string question = null;
+                AnswerDialog<NewVersionAvailableForm>(() => { form = ShowMainForm(); Pump(() => question != null); }, dialog =>
+                {
+                    question = Find<Label>(dialog, "lblMessage").Text;
+                    Find<CheckBox>(dialog, "chbxDontShowAgain").Checked = true;
+                    Find<Button>(dialog, "btnNo").PerformClick();
+                });
+                Assert.Equal("Version 1.6 is available (you have 1.5). Update now?", question);
+                form.Close();
+
+                bool askedAgain = false;
+                AnswerDialog<NewVersionAvailableForm>(() => { ShowMainForm(); Pump(() => askedAgain, 3000); }, dialog =>
+                {
+                    askedAgain = true;
+                    dialog.Close();
+                });
+                Assert.False(askedAgain);
             }
             finally
             {
@@ -83,19 +120,6 @@ namespace SytaVik.Tests
             });
 
             Assert.Equal("You have 10 days remaining in your trial.", text);
-        }
-
-        [Fact]
-        public void RestartRunsShutdownThroughTheStandIn()
-        {
-            string log = Path.Combine(Home, "stubs.log");
-            Environment.SetEnvironmentVariable("SYTAVIK_STUB_LOG", log);
-            Environment.SetEnvironmentVariable("PATH", Path.Combine(Stubs, "bin") + ":" + Environment.GetEnvironmentVariable("PATH"));
-
-            Perform(ShowMainForm(), NewTask(new RestartAction(), new DNSCacheAction()));
-
-            Assert.True(Pump(() => File.Exists(log) && File.ReadAllLines(log).Length == 2));
-            Assert.Equal(new[] { "ipconfig.exe /flushdns", "shutdown.exe -r -t 3" }, File.ReadAllLines(log).OrderBy(line => line));
         }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using Microsoft.Win32;
 using Mono.Data.Sqlite;
 using Xunit;
@@ -76,7 +77,7 @@ namespace SytaVik.Tests
         }
 
         [Fact]
-        public void SkypeActionsCleanEveryProfile()
+        public void SkypeActionsAskToCloseSkypeThenCleanEveryProfileAndStartItAgain()
         {
             string mainDb = CreateDatabase(".config/Skype/someone/main.db", "Messages");
             using (SqliteConnection connection = new SqliteConnection("Data Source=" + mainDb))
@@ -85,9 +86,25 @@ namespace SytaVik.Tests
                 new SqliteCommand("CREATE TABLE Chats (id INTEGER); INSERT INTO Chats VALUES (1);", connection).ExecuteNonQuery();
             }
             string sync = CreateFile(".config/Skype/someone/chatsync/ab/cd.dat");
+            string skype = Path.Combine(Home, "Skype");
+            File.Copy("/bin/sleep", skype);
+            string restart = Path.Combine(Home, "skype-start");
+            File.WriteAllText(restart, "#!/bin/sh\ntouch \"$0.started\"\n");
+            Process.Start("chmod", "+x \"" + restart + "\"").WaitForExit();
+            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(@"Software\Skype\Phone"))
+                key.SetValue("SkypePath", restart);
+            MainForm form = ShowMainForm();
+            Process running = Process.Start(skype, "60");
 
-            Perform(ShowMainForm(), NewTask(new DeleteChatHistoryAction(), new DeleteChatSyncFilesAction()));
+            AnswerDialog<ApplicationCloseNotifyForm>(() => Perform(form, NewTask(new DeleteChatHistoryAction())),
+                dialog => Find<System.Windows.Forms.Button>(dialog, "btnCancel").PerformClick());
+            Assert.False(running.HasExited);
+            Assert.Equal(1L, Rows(mainDb, "Messages"));
 
+            AnswerDialog<ApplicationCloseNotifyForm>(() => Perform(form, NewTask(new DeleteChatHistoryAction(), new DeleteChatSyncFilesAction())),
+                dialog => Find<System.Windows.Forms.Button>(dialog, "btnOk").PerformClick());
+            Assert.True(running.WaitForExit(5000));
+            Assert.True(Pump(() => File.Exists(restart + ".started")));
             Assert.Equal(0L, Rows(mainDb, "Messages"));
             Assert.Equal(0L, Rows(mainDb, "Chats"));
             Assert.False(File.Exists(sync));
@@ -112,11 +129,20 @@ namespace SytaVik.Tests
         }
 
         [Fact]
+        public void RestartRunsShutdownThroughTheStandIn()
+        {
+            string log = UseStubs();
+
+            Perform(ShowMainForm(), NewTask(new RestartAction(), new DNSCacheAction()));
+
+            Assert.True(Pump(() => File.Exists(log) && File.ReadAllLines(log).Length == 2));
+            Assert.Equal(new[] { "ipconfig.exe /flushdns", "shutdown.exe -r -t 3" }, File.ReadAllLines(log).OrderBy(line => line));
+        }
+
+        [Fact]
         public void WipeFreeSpaceStartsCipherForEachDrive()
         {
-            string log = Path.Combine(Home, "stubs.log");
-            Environment.SetEnvironmentVariable("SYTAVIK_STUB_LOG", log);
-            Environment.SetEnvironmentVariable("PATH", Path.Combine(AboutTests.Stubs, "bin") + ":" + Environment.GetEnvironmentVariable("PATH"));
+            string log = UseStubs();
             // Cipher runs in the drive's root, C:\, which under Mono is a folder of that name in the
             // current folder.
             Process.Start(new ProcessStartInfo("mkdir", "C:\\\\") { UseShellExecute = false, WorkingDirectory = Home }).WaitForExit();

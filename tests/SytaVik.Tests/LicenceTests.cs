@@ -31,22 +31,29 @@ namespace SytaVik.Tests
             Assert.Equal("You have 10 days remaining.", Find<Label>(about, "lblTrialNotRegistered").Text);
         }
 
-        [Fact]
-        public void EndedTrialShowsTheTrialDialogAndEndsTheProgram()
+        private static string StartWithTrialDates(DateTime installed, DateTime lastStart)
         {
             using (RegistryKey key = Registry.CurrentUser.CreateSubKey(TrialKey))
-                key.SetValue("InstallationDate", DateTime.Now.AddDays(-11).ToBinary());
+            {
+                key.SetValue("InstallationDate", installed.ToBinary());
+                key.SetValue("ClickCounter", lastStart.ToBinary());
+            }
             string text = null;
-
             MainForm form = null;
             AnswerDialog<TrialForm>(() => form = ShowMainForm(), dialog =>
             {
                 text = string.Join(" ", dialog.Controls.OfType<Label>().Select(l => l.Text));
                 dialog.Close();
             });
-
-            Assert.Contains("ended", text);
             Assert.True(Pump(() => form.IsDisposed));
+            return text;
+        }
+
+        [Fact]
+        public void TrialThatCannotGoOnShowsTheTrialDialogAndEndsTheProgram()
+        {
+            Assert.Equal("Your trial period has ended. The program will now close.", StartWithTrialDates(DateTime.Now.AddDays(-11), DateTime.Now.AddDays(-1)));
+            Assert.Equal("The system date has been moved back. The trial cannot continue. The program will now close.", StartWithTrialDates(DateTime.Now.AddDays(-2), DateTime.Now.AddDays(1)));
         }
     }
 }

@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using Xunit;
@@ -33,13 +35,43 @@ namespace SytaVik.Tests
         public void TasksAndSettingsAreStoredAtExitAndLoadedAtStart()
         {
             MainForm form = ShowMainForm();
-            form.Tasks.Add(ImportedTask("Kept"));
+            TickSettings(form, "chbxConfirmTaskDelete");
+            Task task = NewTask(new FF_CookiesAction(), new AlarmClockAction(), new FSWipeFilesAction());
+            task.Name = "Kept";
+            task.PeriodMode = PeriodMode.AT_SPECIFIED_WEEK_DAYS;
+            task.WeekDays = new List<DayOfWeek> { DayOfWeek.Monday, DayOfWeek.Friday };
+            task.OrganizerInfo.RemindAboutText = "Stand up";
+            task.WipeInfo.WipeEntries.Add(new WipeEntry { FileSystemEntryType = FileSystemEntryType.FOLDER, Path = "/tmp/old" });
+            form.Tasks.Add(task);
             form.Close();
 
             Assert.True(File.Exists(StoreFile));
             MainForm restarted = ShowMainForm();
-            Assert.Equal("Kept", Assert.Single(restarted.Tasks).Name);
-            Assert.IsType<TemporaryFilesAction>(restarted.Tasks[0].Actions[0]);
+            Task back = Assert.Single(restarted.Tasks);
+            Assert.Equal("Kept", back.Name);
+            Assert.Equal(new[] { typeof(FF_CookiesAction), typeof(AlarmClockAction), typeof(FSWipeFilesAction) }, back.Actions.ConvertAll(a => a.GetType()));
+            Assert.All(back.Actions, a => Assert.Same(back, a.Task));
+            Assert.Equal(task.WeekDays, back.WeekDays);
+            Assert.Equal("Stand up", back.OrganizerInfo.RemindAboutText);
+            Assert.Equal(FileSystemEntryType.FOLDER, back.WipeInfo.WipeEntries[0].FileSystemEntryType);
+            bool confirmDelete = false;
+            AnswerDialog<SettingsForm>(() => Find<Button>(restarted, "btnSettings").PerformClick(), settings =>
+            {
+                confirmDelete = Find<CheckBox>(settings, "chbxConfirmTaskDelete").Checked;
+                settings.Close();
+            });
+            Assert.True(confirmDelete);
+        }
+
+        /// <summary>
+        /// Collects the text of each balloon that the main window's tray icon shows.
+        /// </summary>
+        private static List<string> Balloons(MainForm form)
+        {
+            List<string> texts = new List<string>();
+            NotifyIcon tray = (NotifyIcon)typeof(MainForm).GetField("notifyIcon", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            tray.BalloonTipShown += delegate { texts.Add(OpenForms().Single(balloon => balloon.GetType().Name == "BalloonWindow").Text); };
+            return texts;
         }
 
         [Fact]
@@ -54,6 +86,7 @@ namespace SytaVik.Tests
             task.IsActive = true;
             task.TaskExecutionStep = TaskExecutionStep.Awaiting;
             MainForm form = ShowMainForm();
+            List<string> balloons = Balloons(form);
             form.Tasks.Add(task);
 
             Assert.True(Pump(() => task.TaskExecutionStep == TaskExecutionStep.Finished));
@@ -65,6 +98,18 @@ namespace SytaVik.Tests
             Assert.Contains("task_execution_step=\"3\"", File.ReadAllText(StoreFile));
             Find<Button>(form, "btnNavSummary").PerformClick();
             Assert.Equal("Tasks run today: 1", Find<Label>(form, "lblSummaryTasksToday").Text);
+            Assert.Equal(new[] { "The task \"Test\" has started.", "The task \"Test\" has finished." }, balloons);
+
+            Task silent = NewTask(new MemoryDumpsAction());
+            silent.Name = "Silent";
+            silent.ScheduleMode = ScheduleMode.AFTER_TIME_EXPIRES;
+            silent.MValueAfter = 1;
+            silent.ActivationDate = DateTime.Now.AddMinutes(-1);
+            silent.IsActive = true;
+            silent.BaloonNotificationFlag = true;
+            form.Tasks.Add(silent);
+            Assert.True(Pump(() => silent.TaskExecutionStep == TaskExecutionStep.Finished));
+            Assert.Equal(2, balloons.Count);
         }
 
         [Fact]

@@ -17,6 +17,7 @@ namespace SytaVik.Tests
     /// </summary>
     public abstract class UiTest : IDisposable
     {
+        protected static readonly string Stubs = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs"));
         protected readonly string Home;
 
         protected UiTest()
@@ -103,6 +104,19 @@ namespace SytaVik.Tests
             return form;
         }
 
+        /// <summary>
+        /// Ticks the named check boxes of the Settings dialog and saves it.
+        /// </summary>
+        protected static void TickSettings(MainForm form, params string[] checkBoxes)
+        {
+            AnswerDialog<SettingsForm>(() => Find<Button>(form, "btnSettings").PerformClick(), settings =>
+            {
+                foreach (string name in checkBoxes)
+                    Find<CheckBox>(settings, name).Checked = true;
+                Find<Button>(settings, "btnOk").PerformClick();
+            });
+        }
+
         protected static Task NewTask(params ActionBase[] actions)
         {
             Task task = new Task
@@ -128,6 +142,17 @@ namespace SytaVik.Tests
             performer.TasksExecutionStateChanged += (sender, e) => finished |= e.TaskState == TaskState.FINISHED;
             performer.AddTask(task);
             Assert.True(Pump(() => finished, 20000), "the task did not finish");
+        }
+
+        /// <summary>
+        /// Puts stubs/bin on PATH and returns the log its scripts write in this test.
+        /// </summary>
+        protected string UseStubs()
+        {
+            string log = Path.Combine(Home, "stubs.log");
+            Environment.SetEnvironmentVariable("SYTAVIK_STUB_LOG", log);
+            Environment.SetEnvironmentVariable("PATH", Path.Combine(Stubs, "bin") + ":" + Environment.GetEnvironmentVariable("PATH"));
+            return log;
         }
 
         protected string CreateFile(string relativePath)

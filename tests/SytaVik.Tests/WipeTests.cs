@@ -8,26 +8,13 @@ namespace SytaVik.Tests
     public class WipeTests : UiTest
     {
         [Fact]
-        public void WipeFileOverwritesTheBytesThenDeletes()
-        {
-            string path = Path.Combine(Home, "secret.txt");
-            string link = Path.Combine(Home, "link.txt");
-            byte[] original = new byte[100000];
-            File.WriteAllBytes(path, original);
-            Process.Start("ln", string.Format("\"{0}\" \"{1}\"", path, link)).WaitForExit();
-
-            Wipe.WipeFile(path, 2);
-
-            Assert.False(File.Exists(path));
-            byte[] left = File.ReadAllBytes(link);
-            Assert.Equal(original.Length, left.Length);
-            Assert.NotEqual(original, left);
-        }
-
-        [Fact]
         public void WipeFilesActionWipesTheChosenFilesAndFolders()
         {
-            string file = CreateFile("docs/a.txt");
+            string file = Path.Combine(Home, "secret.txt");
+            string link = Path.Combine(Home, "link.txt");
+            byte[] original = new byte[100000];
+            File.WriteAllBytes(file, original);
+            Process.Start("ln", string.Format("\"{0}\" \"{1}\"", file, link)).WaitForExit();
             string folderFile = CreateFile("folder/sub/b.txt");
             Task task = NewTask(new FSWipeFilesAction());
             task.WipeInfo.PassesNumber = 3;
@@ -40,6 +27,9 @@ namespace SytaVik.Tests
             Perform(ShowMainForm(), task);
 
             Assert.False(File.Exists(file));
+            byte[] left = File.ReadAllBytes(link);
+            Assert.Equal(original.Length, left.Length);
+            Assert.NotEqual(original, left);
             Assert.False(File.Exists(folderFile));
             Assert.False(Directory.Exists(Path.Combine(Home, "folder")));
         }

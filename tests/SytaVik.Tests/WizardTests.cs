@@ -1,3 +1,5 @@
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -39,23 +41,6 @@ namespace SytaVik.Tests
             Assert.Equal(1, task.WipeInfo.PassesNumber);
         }
 
-        [Fact]
-        public void NextWithoutAnActionShowsTheStepOneError()
-        {
-            ShowMainForm();
-            TaskAddEditForm form = new TaskAddEditForm(false, null);
-            form.Show();
-            string caption = null;
-            AnswerDialog<Form>(() => Find<PNGButton>(form, "pngButton4").PerformClick(), dialog =>
-            {
-                caption = dialog.Text;
-                dialog.Close();
-            });
-
-            Assert.Equal("ERROR_CAPTION_STEP_1", caption);
-            Assert.True(Find<Control>(form, "stepsTreeView").Visible);
-        }
-
         private static string NextCaption(TaskAddEditForm form, string button)
         {
             string caption = null;
@@ -73,6 +58,8 @@ namespace SytaVik.Tests
             ShowMainForm();
             TaskAddEditForm form = new TaskAddEditForm(false, null);
             form.Show();
+            Assert.Equal("ERROR_CAPTION_STEP_1", NextCaption(form, "pngButton4"));
+            Assert.True(Find<Control>(form, "stepsTreeView").Visible);
             Leaf(form, "Organizer", "Alarm clock").Checked = true;
             Leaf(form, "File System cleanup", "Wipe files or folders").Checked = true;
             Find<PNGButton>(form, "pngButton4").PerformClick();
@@ -94,6 +81,7 @@ namespace SytaVik.Tests
             Task task = NewTask(new FF_CookiesAction());
             task.Name = "Old";
             task.MValueAfter = 5;
+            task.TaskExecutionStep = TaskExecutionStep.Finished;
             TaskAddEditForm form = new TaskAddEditForm(true, task);
             form.Show();
             Assert.True(Leaf(form, "Firefox cleanup", "Cookies").Checked);
@@ -109,6 +97,37 @@ namespace SytaVik.Tests
             Assert.Equal("New", task.Name);
             Assert.Equal(7, task.MValueAfter);
             Assert.IsType<FF_CookiesAction>(Assert.Single(task.Actions));
+            Assert.False(task.IsActive);
+            Assert.Equal(TaskExecutionStep.Default, task.TaskExecutionStep);
+        }
+
+        private static void Press(Control parent, string name)
+        {
+            PNGButton button = Find<PNGButton>(parent, name);
+            foreach (string handler in new[] { "picBx_MouseEnter", "picBx_MouseDown", "picBx_MouseUp" })
+                typeof(PNGButton).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(button, new object[] { button, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
+        }
+
+        [Fact]
+        public void OrganizerSpinButtonsKeepEachBoxInItsRange()
+        {
+            ShowMainForm();
+            TaskAddEditForm form = new TaskAddEditForm(false, null);
+            form.Show();
+            Leaf(form, "Organizer", "Alarm clock").Checked = true;
+            Find<PNGButton>(form, "pngButton4").PerformClick();
+            Find<RadioButton>(form, "rbSoundStandard").Checked = true;
+            Find<TextBox>(form, "tbSoundRepeatAmount").Text = "1";
+            Find<TextBox>(form, "tbPauseMinutes").Text = "30";
+            Find<TextBox>(form, "tbPauseSeconds").Text = "58";
+
+            Press(form, "btnInc40");
+            Press(form, "btnInc70");
+            Press(form, "btnInc90");
+            Press(form, "btnInc90");
+
+            Assert.Equal(new[] { "2", "30", "59" }, new[] { "tbSoundRepeatAmount", "tbPauseMinutes", "tbPauseSeconds" }.Select(box => Find<TextBox>(form, box).Text));
+            Assert.Equal(System.Drawing.SystemColors.Window, Find<TextBox>(form, "tbSoundRepeatAmount").BackColor);
         }
     }
 }
