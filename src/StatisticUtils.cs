@@ -1,36 +1,25 @@
 using System;
-using System.Collections.Generic;
-using System.IO;
 
 namespace SytaVik
 {
     /// <summary>
-    /// Counts the tasks run each day, one "yyyy-MM-dd count" line per day in statistic.txt of
-    /// the program's data folder.
+    /// Counts the tasks run each day, as a value per day among the user values of the program's
+    /// data folder (AppDataUserSettingsUtils).
     /// </summary>
     public static class StatisticUtils
     {
         private static readonly object _lock = new object();
 
-        private static string FilePath
+        private static string TodayKey
         {
-            get { return Path.Combine(CommonUtils.GetAppDataDir(), "statistic.txt"); }
-        }
-
-        private static string Today
-        {
-            get { return DateTime.Now.ToString("yyyy-MM-dd"); }
+            get { return "TasksRun" + DateTime.Now.ToString("yyyy-MM-dd"); }
         }
 
         public static void IncrementCurrentDayTasksStatistic()
         {
             lock (_lock)
             {
-                List<string> lines = File.Exists(FilePath) ? new List<string>(File.ReadAllLines(FilePath)) : new List<string>();
-                int count = GetCurrentDayTasksStatistic() + 1;
-                lines.RemoveAll(line => line.StartsWith(Today + " "));
-                lines.Add(Today + " " + count);
-                File.WriteAllLines(FilePath, lines.ToArray());
+                AppDataUserSettingsUtils.WriteValue(TodayKey, GetCurrentDayTasksStatistic() + 1);
             }
         }
 
@@ -38,15 +27,7 @@ namespace SytaVik
         {
             lock (_lock)
             {
-                if (File.Exists(FilePath))
-                {
-                    foreach (string line in File.ReadAllLines(FilePath))
-                    {
-                        if (line.StartsWith(Today + " "))
-                            return int.Parse(line.Substring(Today.Length + 1));
-                    }
-                }
-                return 0;
+                return AppDataUserSettingsUtils.ReadValue(TodayKey, 0);
             }
         }
     }

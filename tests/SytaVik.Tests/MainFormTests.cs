@@ -138,11 +138,7 @@ namespace SytaVik.Tests
             Find<Button>(form, "btnDelete").PerformClick();
             Assert.Equal("Asked", Assert.Single(form.Tasks).Name);
 
-            AnswerDialog<SettingsForm>(() => Find<Button>(form, "btnSettings").PerformClick(), settings =>
-            {
-                Find<CheckBox>(settings, "chbxConfirmTaskDelete").Checked = true;
-                Find<Button>(settings, "btnOk").PerformClick();
-            });
+            TickSettings(form, "chbxConfirmTaskDelete");
             Select(form, "Asked");
             string caption = null;
             AnswerDialog<Form>(() => Find<Button>(form, "btnDelete").PerformClick(), dialog =>
@@ -162,12 +158,7 @@ namespace SytaVik.Tests
         {
             const string RunKey = @"Software\Microsoft\Windows\CurrentVersion\Run";
             MainForm form = ShowMainForm();
-            AnswerDialog<SettingsForm>(() => Find<Button>(form, "btnSettings").PerformClick(), settings =>
-            {
-                Find<CheckBox>(settings, "chbxRunOnStartup").Checked = true;
-                Find<CheckBox>(settings, "chbxMinimizeOnClose").Checked = true;
-                Find<Button>(settings, "btnOk").PerformClick();
-            });
+            TickSettings(form, "chbxRunOnStartup", "chbxMinimizeOnClose");
 
             using (RegistryKey key = Registry.CurrentUser.OpenSubKey(RunKey))
                 Assert.Equal(string.Format("\"{0}\"", Application.ExecutablePath), key.GetValue("SytaVik"));
