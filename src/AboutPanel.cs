@@ -200,6 +200,9 @@ namespace SytaVik
             catch (Exception ex)
             {
                 CommonUtils.LogError(ex.ToString());
+                lblProgress.Text = Constants.NEW_VERSION_CHECK_FAILED;
+                lblProgress.Visible = true;
+                pbProgress.Visible = false;
             }
 
             btnDownloadAndUpdate.IsEnabled = true;

@@ -47,6 +47,7 @@ namespace SytaVik
             }));
 
             ev.WaitOne();
+            ev.Close();
 
             return result;
         }

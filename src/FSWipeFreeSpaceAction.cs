@@ -17,6 +17,10 @@ namespace SytaVik
         /// never during a Cipher run.
         /// </summary>
         public static bool _isCancelRequested;
+        /// <summary>
+        /// The Cipher process that this action started last.
+        /// </summary>
+        private static Process _cipherProc;
 
         public FSWipeFreeSpaceAction()
             : base()
@@ -87,22 +91,23 @@ namespace SytaVik
 
             // Create Process Object and then launch the process & wait for exit
             Process cipherProc = new Process();
+            _cipherProc = cipherProc;
             cipherProc.StartInfo = psInfo;
             cipherProc.Start();
             // Blocks until Cipher exits, which on a large drive can take a long time.
             cipherProc.WaitForExit();
             CheckAndKillCipherProcess();
+            cipherProc.Dispose();
         }
         public static void CheckAndKillCipherProcess()
         {
             if (_isCwe)
             {
-                var pm = Process.GetProcessesByName("Cipher");
-                if (pm.Length > 0)
+                var pm = _cipherProc;
+                if (pm != null && !pm.HasExited)
                 {
-                    // Kills only the first process named Cipher, which may belong to another
-                    // program.
-                    pm[0].Kill();
+                    // Kills only the Cipher process that this action started.
+                    pm.Kill();
 
                 }
             }

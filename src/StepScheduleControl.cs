@@ -610,7 +610,7 @@ namespace SytaVik
 			// Most fields count as valid only when their back colour is still validBackColor,
 			// which textBoxValue_TextChanged maintains. The warning amount is checked only while
 			// the warning control is visible.
-			bool flag = textBoxHourAfter.BackColor == validBackColor && textBoxHourExact.BackColor == validBackColor && textBoxMinuteAfter.BackColor == validBackColor && textBoxMinuteExact.BackColor == validBackColor && (!warningSettingControl.Visible || warningSettingControl.WarningSecondsAmount > 0);
+			bool flag = textBoxHourAfter.BackColor == validBackColor && textBoxHourExact.BackColor == validBackColor && textBoxMinuteAfter.BackColor == validBackColor && textBoxMinuteExact.BackColor == validBackColor && textBoxHourAfterInterval.BackColor == validBackColor && textBoxMinuteAfterInterval.BackColor == validBackColor && (!warningSettingControl.Visible || warningSettingControl.WarningSecondsAmount > 0);
 			if (radioButtonAfterTimeExpires.Checked)
 			{
 				int num = 0;

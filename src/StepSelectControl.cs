@@ -323,6 +323,20 @@ namespace SytaVik
 		}
 
 		/// <summary>
+		/// Returns the leaves of one group whose text matches one of the names, case-insensitively.
+		/// </summary>
+		private List<TreeNode> GetNodeByName(TreeNode parent, string[] names)
+		{
+			List<TreeNode> nodes = new List<TreeNode>();
+
+			foreach (TreeNode leaf in parent.Nodes)
+				foreach (string name in names)
+					if (leaf.Text.ToLower() == name.ToLower())
+						nodes.Add(leaf);
+			return nodes;
+		}
+
+		/// <summary>
 		/// Proposes a name not already used by an existing task. It starts with the default name,
 		/// then tries 1, 2, 3 and so on until no task has that name. For example, with tasks
 		/// "Default" and "1", it returns "2". Comparison is case-sensitive.
@@ -517,16 +531,17 @@ namespace SytaVik
                             SetNodeState(node, !e.Node.Checked );
 				}
 
-				if (parent.Text.ToLower() == "Temporary Internet files".ToLower() ||
-					parent.Text.ToLower() == "History".ToLower() ||
-					parent.Text.ToLower() == "Cookies".ToLower() ||
-					parent.Text.ToLower() == "Recently typed URLs".ToLower() ||
-					parent.Text.ToLower() == "Index.dat files".ToLower() ||
-					parent.Text.ToLower() == "Last download location".ToLower() ||
-					parent.Text.ToLower() == "Autocomplete form history".ToLower())
+				if (parent.Text.ToLower() == InternetExplorerCleanupText.ToLower() &&
+					(e.Node.Text.ToLower() == "Temporary Internet files".ToLower() ||
+					e.Node.Text.ToLower() == "History".ToLower() ||
+					e.Node.Text.ToLower() == "Cookies".ToLower() ||
+					e.Node.Text.ToLower() == "Recently typed URLs".ToLower() ||
+					e.Node.Text.ToLower() == "Index.dat files".ToLower() ||
+					e.Node.Text.ToLower() == "Last download location".ToLower() ||
+					e.Node.Text.ToLower() == "Autocomplete form history".ToLower()))
 				{
 
-					List<TreeNode> nodes1 = GetNodeByParentName(new string[]{
+					List<TreeNode> nodes1 = GetNodeByName(parent, new string[]{
 						"Temporary Internet files",
 						"History",
 						"Cookies",
@@ -539,7 +554,7 @@ namespace SytaVik
 					// Saved passwords.
 					bool state = this.HasChecked(nodes1);
 
-					List<TreeNode> nodes2 = GetNodeByParentName(new string[]{
+					List<TreeNode> nodes2 = GetNodeByName(parent, new string[]{
 						"Saved passwords",
 						"Passwords"
 					});

@@ -146,6 +146,9 @@ namespace SytaVik.Tests
             // Cipher runs in the drive's root, C:\, which under Mono is a folder of that name in the
             // current folder.
             Process.Start(new ProcessStartInfo("mkdir", "C:\\\\") { UseShellExecute = false, WorkingDirectory = Home }).WaitForExit();
+            // Another program's process named Cipher is left running.
+            Process.Start(new ProcessStartInfo("cp", "/bin/sleep Cipher") { UseShellExecute = false, WorkingDirectory = Home }).WaitForExit();
+            Process other = Process.Start(new ProcessStartInfo(Path.Combine(Home, "Cipher"), "60") { UseShellExecute = false });
             string current = Environment.CurrentDirectory;
             Environment.CurrentDirectory = Home;
             Task task = NewTask(new FSWipeFreeSpaceAction());
@@ -160,6 +163,8 @@ namespace SytaVik.Tests
             }
 
             Assert.Equal(new[] { "Cipher.exe /W:C:" }, File.ReadAllLines(log));
+            Assert.False(other.HasExited);
+            other.Kill();
         }
 
         [Fact]

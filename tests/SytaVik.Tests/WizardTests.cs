@@ -23,6 +23,13 @@ namespace SytaVik.Tests
             ShowMainForm();
             TaskAddEditForm form = new TaskAddEditForm(false, null);
             form.Show();
+            TreeNode history = Leaf(form, "Internet Explorer cleanup", "History");
+            TreeNode passwords = Leaf(form, "Internet Explorer cleanup", "Saved passwords");
+            history.Checked = true;
+            AnswerDialog<Form>(() => passwords.Checked = true, dialog => dialog.Close());
+            Assert.False(passwords.Checked);
+            history.Checked = false;
+            Assert.Equal(System.Drawing.Color.Black, passwords.ForeColor);
             Leaf(form, "System cleanup", "Temporary files").Checked = true;
             Find<PNGButton>(form, "pngButton4").PerformClick();
             Find<TextBox>(form, "textBoxMinuteAfter").Text = "1";
@@ -91,11 +98,17 @@ namespace SytaVik.Tests
             Find<TextBox>(form, "textBoxMinuteAfter").Text = "0";
             Assert.Equal("ERROR_CAPTION_STEP_6", NextCaption(form, "pngButton5"));
             Find<TextBox>(form, "textBoxMinuteAfter").Text = "7";
+            Find<RadioButton>(form, "radioButtonAtInterval").Checked = true;
+            Find<TextBox>(form, "textBoxHourAfterInterval").Text = "30";
+            Assert.Equal("ERROR_CAPTION_STEP_6", NextCaption(form, "pngButton5"));
+            Find<TextBox>(form, "textBoxHourAfterInterval").Text = "3";
             Find<PNGButton>(form, "pngButton5").PerformClick();
 
             Assert.Same(task, form.Task);
             Assert.Equal("New", task.Name);
             Assert.Equal(7, task.MValueAfter);
+            Assert.Equal(ScheduleMode.AT_INTERVAL, task.ScheduleMode);
+            Assert.Equal(3, task.HValueInterval);
             Assert.IsType<FF_CookiesAction>(Assert.Single(task.Actions));
             Assert.False(task.IsActive);
             Assert.Equal(TaskExecutionStep.Default, task.TaskExecutionStep);
