@@ -16,3 +16,11 @@ namespace SytaVik
         }
     }
 }
+namespace SytaVik
+{
+  public delegate void DispatcherInvoker(Form form, AsyncAction a);
+}
+namespace SytaVik
+{
+  public delegate void AsyncAction();
+}
