@@ -28,9 +28,9 @@ namespace SytaVik {
             this.pbMain = new System.Windows.Forms.PictureBox();
             this.buttonCancel = new PNGButton();
             this.btnOK = new PNGButton();
-            this.pictureBox1 = new System.Windows.Forms.PictureBox();
+            this.pbHeader = new System.Windows.Forms.PictureBox();
             ((System.ComponentModel.ISupportInitialize)(this.pbMain)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pbHeader)).BeginInit();
             this.SuspendLayout();
             // 
             // lblText
@@ -96,18 +96,18 @@ namespace SytaVik {
             this.btnOK.TabIndex = 46;
             this.btnOK.Click += new System.Windows.Forms.MouseEventHandler(this.btnOK_MouseClick);
             // 
-            // pictureBox1
+            // pbHeader
             // 
-            this.pictureBox1.BackgroundImage = global::SytaVik.Properties.Resources.HeaderSettings;
-            this.pictureBox1.Image = global::SytaVik.Properties.Resources.HeaderOrganizerNotification;
-            this.pictureBox1.Location = new System.Drawing.Point(41, 0);
-            this.pictureBox1.Name = "pictureBox1";
-            this.pictureBox1.Size = new System.Drawing.Size(189, 30);
-            this.pictureBox1.TabIndex = 48;
-            this.pictureBox1.TabStop = false;
-            this.pictureBox1.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pbMain_MouseDown);
-            this.pictureBox1.MouseMove += new System.Windows.Forms.MouseEventHandler(this.pbMain_MouseMove);
-            this.pictureBox1.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pbMain_MouseUp);
+            this.pbHeader.BackgroundImage = global::SytaVik.Properties.Resources.HeaderSettings;
+            this.pbHeader.Image = global::SytaVik.Properties.Resources.HeaderOrganizerNotification;
+            this.pbHeader.Location = new System.Drawing.Point(41, 0);
+            this.pbHeader.Name = "pbHeader";
+            this.pbHeader.Size = new System.Drawing.Size(189, 30);
+            this.pbHeader.TabIndex = 48;
+            this.pbHeader.TabStop = false;
+            this.pbHeader.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pbMain_MouseDown);
+            this.pbHeader.MouseMove += new System.Windows.Forms.MouseEventHandler(this.pbMain_MouseMove);
+            this.pbHeader.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pbMain_MouseUp);
             // 
             // OrganizerForm
             // 
@@ -117,7 +117,7 @@ namespace SytaVik {
             this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(239)))), ((int)(((byte)(244)))), ((int)(((byte)(249)))));
             this.CancelButton = this.btnOK;
             this.ClientSize = new System.Drawing.Size(400, 189);
-            this.Controls.Add(this.pictureBox1);
+            this.Controls.Add(this.pbHeader);
             this.Controls.Add(this.buttonCancel);
             this.Controls.Add(this.btnOK);
             this.Controls.Add(this.lblText);
@@ -130,7 +130,7 @@ namespace SytaVik {
             this.Text = "SytaVik.";
             this.TransparencyKey = System.Drawing.Color.Yellow;
             ((System.ComponentModel.ISupportInitialize)(this.pbMain)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pbHeader)).EndInit();
             this.ResumeLayout(false);
 
         }
@@ -141,6 +141,6 @@ namespace SytaVik {
         private System.Windows.Forms.PictureBox pbMain;
         private PNGButton buttonCancel;
         private PNGButton btnOK;
-        private System.Windows.Forms.PictureBox pictureBox1;
+        private System.Windows.Forms.PictureBox pbHeader;
     }
 }

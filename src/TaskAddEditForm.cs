@@ -24,13 +24,13 @@ namespace SytaVik
         private StepWipeFreeSpaceControl stepWipeFreeSpaceControl;
         private StepScheduleControl stepScheduleControl;
         private System.ComponentModel.IContainer components;
-        private PictureBox pictureBox1;
-        private PNGButton pngButton4;
-        private PNGButton pngButton3;
-        private PNGButton pngButton2;
-        private PNGButton pngButton1;
-        private PNGButton pngButton5;
-        private PictureBox pictureBox2;
+        private PictureBox pbBackground;
+        private PNGButton btnNext;
+        private PNGButton btnCancel;
+        private PNGButton btnBack;
+        private PNGButton btnClose;
+        private PNGButton btnFinish;
+        private PictureBox pbHeader;
 
         public Task Task
         {
@@ -51,7 +51,7 @@ namespace SytaVik
         {
             this.isEdit = isEdit;
             Task = isEdit ? task : new Task();
-            pictureBox2.Image = isEdit ? Properties.Resources.HeaderEditTask : Properties.Resources.HeaderNewTask;
+            pbHeader.Image = isEdit ? Properties.Resources.HeaderEditTask : Properties.Resources.HeaderNewTask;
             stepSelectControl = new StepSelectControl(isEdit, Task);
             stepOrganizerControl = new StepOrganizerControl(isEdit, task);
             stepWipeFilesControl = new StepWipeFilesControl(isEdit, task);
@@ -75,7 +75,7 @@ namespace SytaVik
         /// <summary>
         /// Shows the step for counter, which is clamped to 0..4. The order of the array defines the
         /// step numbers that GetNextCounter, GetPrevCounter and the validation in
-        /// pngButton3_MouseClick rely on.
+        /// btnNext_MouseClick rely on.
         /// </summary>
         private void UpdateControlsVisibility(int counter)
         {
@@ -106,26 +106,26 @@ namespace SytaVik
                 case 0:
                     RemoveOldControls();
                     Controls.Add(stepSelectControl);
-                    AcceptButton = pngButton4;
+                    AcceptButton = btnNext;
                     stepSelectControl.Select();
                     stepSelectControl.Focus();
                     break;
                 case 1:
                     RemoveOldControls();
                     Controls.Add(stepOrganizerControl);
-                    AcceptButton = pngButton4;
+                    AcceptButton = btnNext;
                     stepOrganizerControl.Select();
                     stepOrganizerControl.Focus();
                     break;
                 case 2:
                     RemoveOldControls();
                     Controls.Add(stepWipeFilesControl);
-                    AcceptButton = pngButton4;
+                    AcceptButton = btnNext;
                     break;
                 case 3:
                     RemoveOldControls();
                     Controls.Add(stepWipeFreeSpaceControl);
-                    AcceptButton = pngButton4;
+                    AcceptButton = btnNext;
                     break;
                 case 4:
                     // Actions are copied into the Task before the schedule step is shown, because
@@ -135,17 +135,17 @@ namespace SytaVik
                     stepScheduleControl.UpdateControlsVisibility();
                     RemoveOldControls();
                     Controls.Add(stepScheduleControl);
-                    AcceptButton = pngButton5;
+                    AcceptButton = btnFinish;
                     break;
             }
             // The step just added is the last control, so it is brought in front of the background
             // picture that docks to fill the form.
             Controls[Controls.Count - 1].BringToFront();
-            // Back is disabled on the first step; Next (pngButton4) and Finish (pngButton5) share
-            // a position and are toggled so exactly one shows.
-            pngButton2.Enabled = counter > 0;
-            pngButton4.Visible = counter < controls.Length - 1;
-            pngButton5.Visible = counter == controls.Length - 1;
+            // Back is disabled on the first step; Next and Finish share a position and are toggled
+            // so exactly one shows.
+            btnBack.Enabled = counter > 0;
+            btnNext.Visible = counter < controls.Length - 1;
+            btnFinish.Visible = counter == controls.Length - 1;
         }
 
         private void RemoveOldControls()
@@ -218,18 +218,18 @@ namespace SytaVik
         /// The header and background pictures act as a drag handle for this borderless form; the
         /// grab offset is stored in client coordinates.
         /// </summary>
-        private void pictureBox2_MouseDown(object sender, MouseEventArgs e)
+        private void pbHeader_MouseDown(object sender, MouseEventArgs e)
         {
             movingFormMouseDown = true;
             movingFormPrevPointLocation = new Point(e.X, e.Y);
         }
 
-        private void pictureBox2_MouseUp(object sender, MouseEventArgs e)
+        private void pbHeader_MouseUp(object sender, MouseEventArgs e)
         {
             movingFormMouseDown = false;
         }
 
-        private void pictureBox2_MouseMove(object sender, MouseEventArgs e)
+        private void pbHeader_MouseMove(object sender, MouseEventArgs e)
         {
             if (movingFormMouseDown)
             {
@@ -242,19 +242,16 @@ namespace SytaVik
             }
         }
 
-        /// <summary>
-        /// Back handler, wired to pngButton2.
-        /// </summary>
-        private void pngButton1_MouseClick(object sender, MouseEventArgs e)
+        private void btnBack_MouseClick(object sender, MouseEventArgs e)
         {
             UpdateControlsVisibility(tabSelectorCounter = GetPrevCounter(tabSelectorCounter));
         }
 
         /// <summary>
-        /// Next handler, wired to pngButton4. The current step must validate before moving on; any
-        /// failure shows a message and keeps the step.
+        /// The current step must validate before moving on; any failure shows a message and keeps
+        /// the step.
         /// </summary>
-        private void pngButton3_MouseClick(object sender, MouseEventArgs e)
+        private void btnNext_MouseClick(object sender, MouseEventArgs e)
         {
             if ((tabSelectorCounter == 0) && (stepSelectControl.ChoosedActions.Count <= 0))
             {
@@ -317,10 +314,10 @@ namespace SytaVik
         }
 
         /// <summary>
-        /// Finish handler, wired to pngButton5. Setting DialogResult to None on failure keeps the
-        /// dialog open despite the button's own OK result.
+        /// Setting DialogResult to None on failure keeps the dialog open despite the button's own OK
+        /// result.
         /// </summary>
-        private void pngButton4_MouseClick(object sender, MouseEventArgs e)
+        private void btnFinish_MouseClick(object sender, MouseEventArgs e)
         {
             if (!stepScheduleControl.IsValidationSuccess())
             {
@@ -371,126 +368,126 @@ namespace SytaVik
 
         private void InitializeComponent()
         {
-            this.pictureBox1 = new System.Windows.Forms.PictureBox();
-            this.pngButton5 = new SytaVik.PNGButton();
-            this.pngButton4 = new SytaVik.PNGButton();
-            this.pngButton3 = new SytaVik.PNGButton();
-            this.pngButton2 = new SytaVik.PNGButton();
-            this.pngButton1 = new SytaVik.PNGButton();
-            this.pictureBox2 = new System.Windows.Forms.PictureBox();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox2)).BeginInit();
+            this.pbBackground = new System.Windows.Forms.PictureBox();
+            this.btnFinish = new SytaVik.PNGButton();
+            this.btnNext = new SytaVik.PNGButton();
+            this.btnCancel = new SytaVik.PNGButton();
+            this.btnBack = new SytaVik.PNGButton();
+            this.btnClose = new SytaVik.PNGButton();
+            this.pbHeader = new System.Windows.Forms.PictureBox();
+            ((System.ComponentModel.ISupportInitialize)(this.pbBackground)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pbHeader)).BeginInit();
             this.SuspendLayout();
-            this.pictureBox1.BackColor = System.Drawing.Color.Yellow;
-            this.pictureBox1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.pictureBox1.Image = SytaVik.Properties.Resources.AddEditForm;
-            this.pictureBox1.Location = new System.Drawing.Point(0, 0);
-            this.pictureBox1.Name = "pictureBox1";
-            this.pictureBox1.Size = new System.Drawing.Size(405, 510);
-            this.pictureBox1.TabIndex = 35;
-            this.pictureBox1.TabStop = false;
-            this.pictureBox1.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pictureBox2_MouseDown);
-            this.pictureBox1.MouseMove += new System.Windows.Forms.MouseEventHandler(this.pictureBox2_MouseMove);
-            this.pictureBox1.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pictureBox2_MouseUp);
-            this.pngButton5._BasePosition = "unset;0,0,59,23";
-            this.pngButton5._ClickPosition = "unset;118,0,59,23";
-            this.pngButton5._DisabledPosition = "unset;354,0,59,23";
-            this.pngButton5._OverPosition = "unset;236,0,59,23";
-            this.pngButton5._SourceImg = SytaVik.Properties.Resources.DialogButtons;
-            this.pngButton5.AllowRightClick = false;
-            this.pngButton5.BackColor = System.Drawing.Color.Transparent;
-            this.pngButton5.DialogResult = System.Windows.Forms.DialogResult.OK;
-            this.pngButton5.IsDefault = true;
-            this.pngButton5.IsEnabled = true;
-            this.pngButton5.IsResizable = false;
-            this.pngButton5.Location = new System.Drawing.Point(330, 475);
-            this.pngButton5.Name = "pngButton5";
-            this.pngButton5.Size = new System.Drawing.Size(59, 23);
-            this.pngButton5.TabIndex = 40;
-            this.pngButton5.Click += new System.Windows.Forms.MouseEventHandler(this.pngButton4_MouseClick);
-            this.pngButton4._BasePosition = "unset;0,0,59,23";
-            this.pngButton4._ClickPosition = "unset;118,0,59,23";
-            this.pngButton4._DisabledPosition = "unset;354,0,59,23";
-            this.pngButton4._OverPosition = "unset;236,0,59,23";
-            this.pngButton4._SourceImg = SytaVik.Properties.Resources.DialogButtons;
-            this.pngButton4.AllowRightClick = false;
-            this.pngButton4.BackColor = System.Drawing.Color.Transparent;
-            this.pngButton4.DialogResult = System.Windows.Forms.DialogResult.None;
-            this.pngButton4.IsDefault = true;
-            this.pngButton4.IsEnabled = true;
-            this.pngButton4.IsResizable = false;
-            this.pngButton4.Location = new System.Drawing.Point(330, 475);
-            this.pngButton4.Name = "pngButton4";
-            this.pngButton4.Size = new System.Drawing.Size(59, 23);
-            this.pngButton4.TabIndex = 39;
-            this.pngButton4.Click += new System.Windows.Forms.MouseEventHandler(this.pngButton3_MouseClick);
-            this.pngButton3._BasePosition = "unset;0,0,59,23";
-            this.pngButton3._ClickPosition = "unset;118,0,59,23";
-            this.pngButton3._DisabledPosition = "unset;354,0,59,23";
-            this.pngButton3._OverPosition = "unset;236,0,59,23";
-            this.pngButton3._SourceImg = SytaVik.Properties.Resources.DialogButtons;
-            this.pngButton3.AllowRightClick = false;
-            this.pngButton3.BackColor = System.Drawing.Color.Transparent;
-            this.pngButton3.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.pngButton3.IsDefault = false;
-            this.pngButton3.IsEnabled = true;
-            this.pngButton3.IsResizable = false;
-            this.pngButton3.Location = new System.Drawing.Point(200, 475);
-            this.pngButton3.Name = "pngButton3";
-            this.pngButton3.Size = new System.Drawing.Size(59, 23);
-            this.pngButton3.TabIndex = 38;
-            this.pngButton2._BasePosition = "unset;0,0,59,23";
-            this.pngButton2._ClickPosition = "unset;118,0,59,23";
-            this.pngButton2._DisabledPosition = "unset;354,0,59,23";
-            this.pngButton2._OverPosition = "unset;236,0,59,23";
-            this.pngButton2._SourceImg = SytaVik.Properties.Resources.DialogButtons;
-            this.pngButton2.AllowRightClick = false;
-            this.pngButton2.BackColor = System.Drawing.Color.Transparent;
-            this.pngButton2.DialogResult = System.Windows.Forms.DialogResult.None;
-            this.pngButton2.IsDefault = true;
-            this.pngButton2.IsEnabled = true;
-            this.pngButton2.IsResizable = false;
-            this.pngButton2.Location = new System.Drawing.Point(265, 475);
-            this.pngButton2.Name = "pngButton2";
-            this.pngButton2.Size = new System.Drawing.Size(59, 23);
-            this.pngButton2.TabIndex = 37;
-            this.pngButton2.Click += new System.Windows.Forms.MouseEventHandler(this.pngButton1_MouseClick);
-            this.pngButton1._BasePosition = "unset;0,62,44,18";
-            this.pngButton1._ClickPosition = "unset;88,62,44,18";
-            this.pngButton1._DisabledPosition = "unset;0,62,44,18";
-            this.pngButton1._OverPosition = "unset;44,62,44,18";
-            this.pngButton1._SourceImg = SytaVik.Properties.Resources.DialogCloseButton;
-            this.pngButton1.AllowRightClick = false;
-            this.pngButton1.BackColor = System.Drawing.Color.Transparent;
-            this.pngButton1.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.pngButton1.IsDefault = false;
-            this.pngButton1.IsEnabled = true;
-            this.pngButton1.IsResizable = false;
-            this.pngButton1.Location = new System.Drawing.Point(352, 3);
-            this.pngButton1.Name = "pngButton1";
-            this.pngButton1.Size = new System.Drawing.Size(44, 18);
-            this.pngButton1.TabIndex = 36;
-            this.pictureBox2.BackgroundImage = SytaVik.Properties.Resources.HeaderSettings;
-            this.pictureBox2.Image = SytaVik.Properties.Resources.HeaderNewTask;
-            this.pictureBox2.Location = new System.Drawing.Point(41, 0);
-            this.pictureBox2.Name = "pictureBox2";
-            this.pictureBox2.Size = new System.Drawing.Size(95, 30);
-            this.pictureBox2.TabIndex = 41;
-            this.pictureBox2.TabStop = false;
-            this.pictureBox2.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pictureBox2_MouseDown);
-            this.pictureBox2.MouseMove += new System.Windows.Forms.MouseEventHandler(this.pictureBox2_MouseMove);
-            this.pictureBox2.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pictureBox2_MouseUp);
+            this.pbBackground.BackColor = System.Drawing.Color.Yellow;
+            this.pbBackground.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.pbBackground.Image = SytaVik.Properties.Resources.AddEditForm;
+            this.pbBackground.Location = new System.Drawing.Point(0, 0);
+            this.pbBackground.Name = "pbBackground";
+            this.pbBackground.Size = new System.Drawing.Size(405, 510);
+            this.pbBackground.TabIndex = 35;
+            this.pbBackground.TabStop = false;
+            this.pbBackground.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pbHeader_MouseDown);
+            this.pbBackground.MouseMove += new System.Windows.Forms.MouseEventHandler(this.pbHeader_MouseMove);
+            this.pbBackground.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pbHeader_MouseUp);
+            this.btnFinish._BasePosition = "unset;0,0,59,23";
+            this.btnFinish._ClickPosition = "unset;118,0,59,23";
+            this.btnFinish._DisabledPosition = "unset;354,0,59,23";
+            this.btnFinish._OverPosition = "unset;236,0,59,23";
+            this.btnFinish._SourceImg = SytaVik.Properties.Resources.DialogButtons;
+            this.btnFinish.AllowRightClick = false;
+            this.btnFinish.BackColor = System.Drawing.Color.Transparent;
+            this.btnFinish.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.btnFinish.IsDefault = true;
+            this.btnFinish.IsEnabled = true;
+            this.btnFinish.IsResizable = false;
+            this.btnFinish.Location = new System.Drawing.Point(330, 475);
+            this.btnFinish.Name = "btnFinish";
+            this.btnFinish.Size = new System.Drawing.Size(59, 23);
+            this.btnFinish.TabIndex = 40;
+            this.btnFinish.Click += new System.Windows.Forms.MouseEventHandler(this.btnFinish_MouseClick);
+            this.btnNext._BasePosition = "unset;0,0,59,23";
+            this.btnNext._ClickPosition = "unset;118,0,59,23";
+            this.btnNext._DisabledPosition = "unset;354,0,59,23";
+            this.btnNext._OverPosition = "unset;236,0,59,23";
+            this.btnNext._SourceImg = SytaVik.Properties.Resources.DialogButtons;
+            this.btnNext.AllowRightClick = false;
+            this.btnNext.BackColor = System.Drawing.Color.Transparent;
+            this.btnNext.DialogResult = System.Windows.Forms.DialogResult.None;
+            this.btnNext.IsDefault = true;
+            this.btnNext.IsEnabled = true;
+            this.btnNext.IsResizable = false;
+            this.btnNext.Location = new System.Drawing.Point(330, 475);
+            this.btnNext.Name = "btnNext";
+            this.btnNext.Size = new System.Drawing.Size(59, 23);
+            this.btnNext.TabIndex = 39;
+            this.btnNext.Click += new System.Windows.Forms.MouseEventHandler(this.btnNext_MouseClick);
+            this.btnCancel._BasePosition = "unset;0,0,59,23";
+            this.btnCancel._ClickPosition = "unset;118,0,59,23";
+            this.btnCancel._DisabledPosition = "unset;354,0,59,23";
+            this.btnCancel._OverPosition = "unset;236,0,59,23";
+            this.btnCancel._SourceImg = SytaVik.Properties.Resources.DialogButtons;
+            this.btnCancel.AllowRightClick = false;
+            this.btnCancel.BackColor = System.Drawing.Color.Transparent;
+            this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.btnCancel.IsDefault = false;
+            this.btnCancel.IsEnabled = true;
+            this.btnCancel.IsResizable = false;
+            this.btnCancel.Location = new System.Drawing.Point(200, 475);
+            this.btnCancel.Name = "btnCancel";
+            this.btnCancel.Size = new System.Drawing.Size(59, 23);
+            this.btnCancel.TabIndex = 38;
+            this.btnBack._BasePosition = "unset;0,0,59,23";
+            this.btnBack._ClickPosition = "unset;118,0,59,23";
+            this.btnBack._DisabledPosition = "unset;354,0,59,23";
+            this.btnBack._OverPosition = "unset;236,0,59,23";
+            this.btnBack._SourceImg = SytaVik.Properties.Resources.DialogButtons;
+            this.btnBack.AllowRightClick = false;
+            this.btnBack.BackColor = System.Drawing.Color.Transparent;
+            this.btnBack.DialogResult = System.Windows.Forms.DialogResult.None;
+            this.btnBack.IsDefault = true;
+            this.btnBack.IsEnabled = true;
+            this.btnBack.IsResizable = false;
+            this.btnBack.Location = new System.Drawing.Point(265, 475);
+            this.btnBack.Name = "btnBack";
+            this.btnBack.Size = new System.Drawing.Size(59, 23);
+            this.btnBack.TabIndex = 37;
+            this.btnBack.Click += new System.Windows.Forms.MouseEventHandler(this.btnBack_MouseClick);
+            this.btnClose._BasePosition = "unset;0,62,44,18";
+            this.btnClose._ClickPosition = "unset;88,62,44,18";
+            this.btnClose._DisabledPosition = "unset;0,62,44,18";
+            this.btnClose._OverPosition = "unset;44,62,44,18";
+            this.btnClose._SourceImg = SytaVik.Properties.Resources.DialogCloseButton;
+            this.btnClose.AllowRightClick = false;
+            this.btnClose.BackColor = System.Drawing.Color.Transparent;
+            this.btnClose.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.btnClose.IsDefault = false;
+            this.btnClose.IsEnabled = true;
+            this.btnClose.IsResizable = false;
+            this.btnClose.Location = new System.Drawing.Point(352, 3);
+            this.btnClose.Name = "btnClose";
+            this.btnClose.Size = new System.Drawing.Size(44, 18);
+            this.btnClose.TabIndex = 36;
+            this.pbHeader.BackgroundImage = SytaVik.Properties.Resources.HeaderSettings;
+            this.pbHeader.Image = SytaVik.Properties.Resources.HeaderNewTask;
+            this.pbHeader.Location = new System.Drawing.Point(41, 0);
+            this.pbHeader.Name = "pbHeader";
+            this.pbHeader.Size = new System.Drawing.Size(95, 30);
+            this.pbHeader.TabIndex = 41;
+            this.pbHeader.TabStop = false;
+            this.pbHeader.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pbHeader_MouseDown);
+            this.pbHeader.MouseMove += new System.Windows.Forms.MouseEventHandler(this.pbHeader_MouseMove);
+            this.pbHeader.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pbHeader_MouseUp);
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.CancelButton = this.pngButton3;
+            this.CancelButton = this.btnCancel;
             this.ClientSize = new System.Drawing.Size(405, 510);
-            this.Controls.Add(this.pictureBox2);
-            this.Controls.Add(this.pngButton5);
-            this.Controls.Add(this.pngButton4);
-            this.Controls.Add(this.pngButton3);
-            this.Controls.Add(this.pngButton2);
-            this.Controls.Add(this.pngButton1);
-            this.Controls.Add(this.pictureBox1);
+            this.Controls.Add(this.pbHeader);
+            this.Controls.Add(this.btnFinish);
+            this.Controls.Add(this.btnNext);
+            this.Controls.Add(this.btnCancel);
+            this.Controls.Add(this.btnBack);
+            this.Controls.Add(this.btnClose);
+            this.Controls.Add(this.pbBackground);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
@@ -499,8 +496,8 @@ namespace SytaVik
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "TaskAddEditForm";
             this.TransparencyKey = System.Drawing.Color.Yellow;
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox2)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pbBackground)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pbHeader)).EndInit();
             this.ResumeLayout(false);
         }
     }

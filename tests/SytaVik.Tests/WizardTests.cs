@@ -31,9 +31,9 @@ namespace SytaVik.Tests
             history.Checked = false;
             Assert.Equal(System.Drawing.Color.Black, passwords.ForeColor);
             Leaf(form, "System cleanup", "Temporary files").Checked = true;
-            Find<PNGButton>(form, "pngButton4").PerformClick();
+            Find<PNGButton>(form, "btnNext").PerformClick();
             Find<TextBox>(form, "textBoxMinuteAfter").Text = "1";
-            Find<PNGButton>(form, "pngButton5").PerformClick();
+            Find<PNGButton>(form, "btnFinish").PerformClick();
 
             Assert.Equal(DialogResult.OK, form.DialogResult);
             Task task = form.Task;
@@ -65,20 +65,20 @@ namespace SytaVik.Tests
             ShowMainForm();
             TaskAddEditForm form = new TaskAddEditForm(false, null);
             form.Show();
-            Assert.Equal("ERROR_CAPTION_STEP_1", NextCaption(form, "pngButton4"));
+            Assert.Equal("ERROR_CAPTION_STEP_1", NextCaption(form, "btnNext"));
             Assert.True(Find<Control>(form, "stepsTreeView").Visible);
             Leaf(form, "Organizer", "Alarm clock").Checked = true;
             Leaf(form, "File System cleanup", "Wipe files or folders").Checked = true;
-            Find<PNGButton>(form, "pngButton4").PerformClick();
+            Find<PNGButton>(form, "btnNext").PerformClick();
 
-            Assert.Equal("ERROR_CAPTION_STEP_2_NOTIFY", NextCaption(form, "pngButton4"));
+            Assert.Equal("ERROR_CAPTION_STEP_2_NOTIFY", NextCaption(form, "btnNext"));
             Find<TextBox>(form, "tbRemindText").Text = "Back up";
             Find<TextBox>(form, "tbPauseSeconds").Text = "75";
-            Assert.Equal("ERROR_CAPTION_STEP_2", NextCaption(form, "pngButton4"));
+            Assert.Equal("ERROR_CAPTION_STEP_2", NextCaption(form, "btnNext"));
             Find<TextBox>(form, "tbPauseSeconds").Text = "5";
-            Find<PNGButton>(form, "pngButton4").PerformClick();
+            Find<PNGButton>(form, "btnNext").PerformClick();
 
-            Assert.Equal("ERROR_CAPTION_STEP_4", NextCaption(form, "pngButton4"));
+            Assert.Equal("ERROR_CAPTION_STEP_4", NextCaption(form, "btnNext"));
         }
 
         [Fact]
@@ -93,16 +93,16 @@ namespace SytaVik.Tests
             form.Show();
             Assert.True(Leaf(form, "Firefox cleanup", "Cookies").Checked);
             Find<TextBox>(form, "nameTextBox").Text = "New";
-            Find<PNGButton>(form, "pngButton4").PerformClick();
+            Find<PNGButton>(form, "btnNext").PerformClick();
             Assert.Equal("5", Find<TextBox>(form, "textBoxMinuteAfter").Text);
             Find<TextBox>(form, "textBoxMinuteAfter").Text = "0";
-            Assert.Equal("ERROR_CAPTION_STEP_6", NextCaption(form, "pngButton5"));
+            Assert.Equal("ERROR_CAPTION_STEP_6", NextCaption(form, "btnFinish"));
             Find<TextBox>(form, "textBoxMinuteAfter").Text = "7";
             Find<RadioButton>(form, "radioButtonAtInterval").Checked = true;
             Find<TextBox>(form, "textBoxHourAfterInterval").Text = "30";
-            Assert.Equal("ERROR_CAPTION_STEP_6", NextCaption(form, "pngButton5"));
+            Assert.Equal("ERROR_CAPTION_STEP_6", NextCaption(form, "btnFinish"));
             Find<TextBox>(form, "textBoxHourAfterInterval").Text = "3";
-            Find<PNGButton>(form, "pngButton5").PerformClick();
+            Find<PNGButton>(form, "btnFinish").PerformClick();
 
             Assert.Same(task, form.Task);
             Assert.Equal("New", task.Name);
@@ -128,7 +128,7 @@ namespace SytaVik.Tests
             TaskAddEditForm form = new TaskAddEditForm(false, null);
             form.Show();
             Leaf(form, "Organizer", "Alarm clock").Checked = true;
-            Find<PNGButton>(form, "pngButton4").PerformClick();
+            Find<PNGButton>(form, "btnNext").PerformClick();
             Find<RadioButton>(form, "rbSoundStandard").Checked = true;
             Find<TextBox>(form, "tbSoundRepeatAmount").Text = "1";
             Find<TextBox>(form, "tbPauseMinutes").Text = "30";
