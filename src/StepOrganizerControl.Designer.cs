@@ -17,12 +17,12 @@ namespace SytaVik
             this.tbRemindText = new System.Windows.Forms.TextBox();
             this.gbSoundParamsPanel = new System.Windows.Forms.GroupBox();
             this.lblSoundRepeatAmount = new System.Windows.Forms.Label();
-            this.btnInc91 = new PNGButton();
-            this.btnInc90 = new PNGButton();
-            this.btnInc71 = new PNGButton();
-            this.btnInc70 = new PNGButton();
-            this.btnInc41 = new PNGButton();
-            this.btnInc40 = new PNGButton();
+            this.btnPauseSecondsDown = new PNGButton();
+            this.btnPauseSecondsUp = new PNGButton();
+            this.btnPauseMinutesDown = new PNGButton();
+            this.btnPauseMinutesUp = new PNGButton();
+            this.btnRepeatAmountDown = new PNGButton();
+            this.btnRepeatAmountUp = new PNGButton();
             this.lblPauseSeconds = new System.Windows.Forms.Label();
             this.tbPauseSeconds = new NumericTextBox();
             this.lblPauseMinutes = new System.Windows.Forms.Label();
@@ -65,12 +65,12 @@ namespace SytaVik
             // gbSoundParamsPanel
             // 
             this.gbSoundParamsPanel.Controls.Add(this.lblSoundRepeatAmount);
-            this.gbSoundParamsPanel.Controls.Add(this.btnInc91);
-            this.gbSoundParamsPanel.Controls.Add(this.btnInc90);
-            this.gbSoundParamsPanel.Controls.Add(this.btnInc71);
-            this.gbSoundParamsPanel.Controls.Add(this.btnInc70);
-            this.gbSoundParamsPanel.Controls.Add(this.btnInc41);
-            this.gbSoundParamsPanel.Controls.Add(this.btnInc40);
+            this.gbSoundParamsPanel.Controls.Add(this.btnPauseSecondsDown);
+            this.gbSoundParamsPanel.Controls.Add(this.btnPauseSecondsUp);
+            this.gbSoundParamsPanel.Controls.Add(this.btnPauseMinutesDown);
+            this.gbSoundParamsPanel.Controls.Add(this.btnPauseMinutesUp);
+            this.gbSoundParamsPanel.Controls.Add(this.btnRepeatAmountDown);
+            this.gbSoundParamsPanel.Controls.Add(this.btnRepeatAmountUp);
             this.gbSoundParamsPanel.Controls.Add(this.lblPauseSeconds);
             this.gbSoundParamsPanel.Controls.Add(this.tbPauseSeconds);
             this.gbSoundParamsPanel.Controls.Add(this.lblPauseMinutes);
@@ -94,131 +94,131 @@ namespace SytaVik
             this.lblSoundRepeatAmount.TabIndex = 67;
             this.lblSoundRepeatAmount.Text = "Количество повторов сигнала:";
             // 
-            // btnInc91
+            // btnPauseSecondsDown
             // 
-            this.btnInc91._BasePosition = "0,8";
-            this.btnInc91._ClickPosition = "0,8";
-            this.btnInc91._DisabledPosition = "0,8";
-            this.btnInc91._OverPosition = "0,8";
-            this.btnInc91._SourceImg = SytaVik.Properties.Resources.UpDown;
-            this.btnInc91.AllowRightClick = false;
-            this.btnInc91.BackColor = System.Drawing.Color.Transparent;
-            this.btnInc91.DialogResult = System.Windows.Forms.DialogResult.None;
-            this.btnInc91.IsDefault = false;
-            this.btnInc91.IsEnabled = true;
-            this.btnInc91.IsResizable = false;
-            this.btnInc91.Location = new System.Drawing.Point(110, 124);
-            this.btnInc91.Name = "btnInc91";
-            this.btnInc91.Size = new System.Drawing.Size(17, 10);
-            this.btnInc91.TabIndex = 66;
-            this.btnInc91.Tag = "";
-            this.btnInc91.MouseDown += new System.Windows.Forms.MouseEventHandler(this.btnInc_MouseDown);
-            this.btnInc91.MouseUp += new System.Windows.Forms.MouseEventHandler(this.btnInc_MouseUp);
+            this.btnPauseSecondsDown._BasePosition = "0,8";
+            this.btnPauseSecondsDown._ClickPosition = "0,8";
+            this.btnPauseSecondsDown._DisabledPosition = "0,8";
+            this.btnPauseSecondsDown._OverPosition = "0,8";
+            this.btnPauseSecondsDown._SourceImg = SytaVik.Properties.Resources.UpDown;
+            this.btnPauseSecondsDown.AllowRightClick = false;
+            this.btnPauseSecondsDown.BackColor = System.Drawing.Color.Transparent;
+            this.btnPauseSecondsDown.DialogResult = System.Windows.Forms.DialogResult.None;
+            this.btnPauseSecondsDown.IsDefault = false;
+            this.btnPauseSecondsDown.IsEnabled = true;
+            this.btnPauseSecondsDown.IsResizable = false;
+            this.btnPauseSecondsDown.Location = new System.Drawing.Point(110, 124);
+            this.btnPauseSecondsDown.Name = "btnPauseSecondsDown";
+            this.btnPauseSecondsDown.Size = new System.Drawing.Size(17, 10);
+            this.btnPauseSecondsDown.TabIndex = 66;
+            this.btnPauseSecondsDown.Tag = "";
+            this.btnPauseSecondsDown.MouseDown += new System.Windows.Forms.MouseEventHandler(this.btnInc_MouseDown);
+            this.btnPauseSecondsDown.MouseUp += new System.Windows.Forms.MouseEventHandler(this.btnInc_MouseUp);
             // 
-            // btnInc90
+            // btnPauseSecondsUp
             // 
-            this.btnInc90._BasePosition = "0,0";
-            this.btnInc90._ClickPosition = "0,0";
-            this.btnInc90._DisabledPosition = "0,0";
-            this.btnInc90._OverPosition = "0,0";
-            this.btnInc90._SourceImg = SytaVik.Properties.Resources.UpDown;
-            this.btnInc90.AllowRightClick = false;
-            this.btnInc90.BackColor = System.Drawing.Color.Transparent;
-            this.btnInc90.DialogResult = System.Windows.Forms.DialogResult.None;
-            this.btnInc90.IsDefault = false;
-            this.btnInc90.IsEnabled = true;
-            this.btnInc90.IsResizable = false;
-            this.btnInc90.Location = new System.Drawing.Point(110, 113);
-            this.btnInc90.Name = "btnInc90";
-            this.btnInc90.Size = new System.Drawing.Size(16, 8);
-            this.btnInc90.TabIndex = 65;
-            this.btnInc90.Tag = "";
-            this.btnInc90.MouseDown += new System.Windows.Forms.MouseEventHandler(this.btnInc_MouseDown);
-            this.btnInc90.MouseUp += new System.Windows.Forms.MouseEventHandler(this.btnInc_MouseUp);
+            this.btnPauseSecondsUp._BasePosition = "0,0";
+            this.btnPauseSecondsUp._ClickPosition = "0,0";
+            this.btnPauseSecondsUp._DisabledPosition = "0,0";
+            this.btnPauseSecondsUp._OverPosition = "0,0";
+            this.btnPauseSecondsUp._SourceImg = SytaVik.Properties.Resources.UpDown;
+            this.btnPauseSecondsUp.AllowRightClick = false;
+            this.btnPauseSecondsUp.BackColor = System.Drawing.Color.Transparent;
+            this.btnPauseSecondsUp.DialogResult = System.Windows.Forms.DialogResult.None;
+            this.btnPauseSecondsUp.IsDefault = false;
+            this.btnPauseSecondsUp.IsEnabled = true;
+            this.btnPauseSecondsUp.IsResizable = false;
+            this.btnPauseSecondsUp.Location = new System.Drawing.Point(110, 113);
+            this.btnPauseSecondsUp.Name = "btnPauseSecondsUp";
+            this.btnPauseSecondsUp.Size = new System.Drawing.Size(16, 8);
+            this.btnPauseSecondsUp.TabIndex = 65;
+            this.btnPauseSecondsUp.Tag = "";
+            this.btnPauseSecondsUp.MouseDown += new System.Windows.Forms.MouseEventHandler(this.btnInc_MouseDown);
+            this.btnPauseSecondsUp.MouseUp += new System.Windows.Forms.MouseEventHandler(this.btnInc_MouseUp);
             // 
-            // btnInc71
+            // btnPauseMinutesDown
             // 
-            this.btnInc71._BasePosition = "0,8";
-            this.btnInc71._ClickPosition = "0,8";
-            this.btnInc71._DisabledPosition = "0,8";
-            this.btnInc71._OverPosition = "0,8";
-            this.btnInc71._SourceImg = SytaVik.Properties.Resources.UpDown;
-            this.btnInc71.AllowRightClick = false;
-            this.btnInc71.BackColor = System.Drawing.Color.Transparent;
-            this.btnInc71.DialogResult = System.Windows.Forms.DialogResult.None;
-            this.btnInc71.IsDefault = false;
-            this.btnInc71.IsEnabled = true;
-            this.btnInc71.IsResizable = false;
-            this.btnInc71.Location = new System.Drawing.Point(110, 97);
-            this.btnInc71.Name = "btnInc71";
-            this.btnInc71.Size = new System.Drawing.Size(17, 10);
-            this.btnInc71.TabIndex = 64;
-            this.btnInc71.Tag = "";
-            this.btnInc71.MouseDown += new System.Windows.Forms.MouseEventHandler(this.btnInc_MouseDown);
-            this.btnInc71.MouseUp += new System.Windows.Forms.MouseEventHandler(this.btnInc_MouseUp);
+            this.btnPauseMinutesDown._BasePosition = "0,8";
+            this.btnPauseMinutesDown._ClickPosition = "0,8";
+            this.btnPauseMinutesDown._DisabledPosition = "0,8";
+            this.btnPauseMinutesDown._OverPosition = "0,8";
+            this.btnPauseMinutesDown._SourceImg = SytaVik.Properties.Resources.UpDown;
+            this.btnPauseMinutesDown.AllowRightClick = false;
+            this.btnPauseMinutesDown.BackColor = System.Drawing.Color.Transparent;
+            this.btnPauseMinutesDown.DialogResult = System.Windows.Forms.DialogResult.None;
+            this.btnPauseMinutesDown.IsDefault = false;
+            this.btnPauseMinutesDown.IsEnabled = true;
+            this.btnPauseMinutesDown.IsResizable = false;
+            this.btnPauseMinutesDown.Location = new System.Drawing.Point(110, 97);
+            this.btnPauseMinutesDown.Name = "btnPauseMinutesDown";
+            this.btnPauseMinutesDown.Size = new System.Drawing.Size(17, 10);
+            this.btnPauseMinutesDown.TabIndex = 64;
+            this.btnPauseMinutesDown.Tag = "";
+            this.btnPauseMinutesDown.MouseDown += new System.Windows.Forms.MouseEventHandler(this.btnInc_MouseDown);
+            this.btnPauseMinutesDown.MouseUp += new System.Windows.Forms.MouseEventHandler(this.btnInc_MouseUp);
             // 
-            // btnInc70
+            // btnPauseMinutesUp
             // 
-            this.btnInc70._BasePosition = "0,0";
-            this.btnInc70._ClickPosition = "0,0";
-            this.btnInc70._DisabledPosition = "0,0";
-            this.btnInc70._OverPosition = "0,0";
-            this.btnInc70._SourceImg = SytaVik.Properties.Resources.UpDown;
-            this.btnInc70.AllowRightClick = false;
-            this.btnInc70.BackColor = System.Drawing.Color.Transparent;
-            this.btnInc70.DialogResult = System.Windows.Forms.DialogResult.None;
-            this.btnInc70.IsDefault = false;
-            this.btnInc70.IsEnabled = true;
-            this.btnInc70.IsResizable = false;
-            this.btnInc70.Location = new System.Drawing.Point(110, 86);
-            this.btnInc70.Name = "btnInc70";
-            this.btnInc70.Size = new System.Drawing.Size(16, 8);
-            this.btnInc70.TabIndex = 63;
-            this.btnInc70.Tag = "";
-            this.btnInc70.MouseDown += new System.Windows.Forms.MouseEventHandler(this.btnInc_MouseDown);
-            this.btnInc70.MouseUp += new System.Windows.Forms.MouseEventHandler(this.btnInc_MouseUp);
+            this.btnPauseMinutesUp._BasePosition = "0,0";
+            this.btnPauseMinutesUp._ClickPosition = "0,0";
+            this.btnPauseMinutesUp._DisabledPosition = "0,0";
+            this.btnPauseMinutesUp._OverPosition = "0,0";
+            this.btnPauseMinutesUp._SourceImg = SytaVik.Properties.Resources.UpDown;
+            this.btnPauseMinutesUp.AllowRightClick = false;
+            this.btnPauseMinutesUp.BackColor = System.Drawing.Color.Transparent;
+            this.btnPauseMinutesUp.DialogResult = System.Windows.Forms.DialogResult.None;
+            this.btnPauseMinutesUp.IsDefault = false;
+            this.btnPauseMinutesUp.IsEnabled = true;
+            this.btnPauseMinutesUp.IsResizable = false;
+            this.btnPauseMinutesUp.Location = new System.Drawing.Point(110, 86);
+            this.btnPauseMinutesUp.Name = "btnPauseMinutesUp";
+            this.btnPauseMinutesUp.Size = new System.Drawing.Size(16, 8);
+            this.btnPauseMinutesUp.TabIndex = 63;
+            this.btnPauseMinutesUp.Tag = "";
+            this.btnPauseMinutesUp.MouseDown += new System.Windows.Forms.MouseEventHandler(this.btnInc_MouseDown);
+            this.btnPauseMinutesUp.MouseUp += new System.Windows.Forms.MouseEventHandler(this.btnInc_MouseUp);
             // 
-            // btnInc41
+            // btnRepeatAmountDown
             // 
-            this.btnInc41._BasePosition = "0,8";
-            this.btnInc41._ClickPosition = "0,8";
-            this.btnInc41._DisabledPosition = "0,8";
-            this.btnInc41._OverPosition = "0,8";
-            this.btnInc41._SourceImg = SytaVik.Properties.Resources.UpDown;
-            this.btnInc41.AllowRightClick = false;
-            this.btnInc41.BackColor = System.Drawing.Color.Transparent;
-            this.btnInc41.DialogResult = System.Windows.Forms.DialogResult.None;
-            this.btnInc41.IsDefault = false;
-            this.btnInc41.IsEnabled = true;
-            this.btnInc41.IsResizable = false;
-            this.btnInc41.Location = new System.Drawing.Point(205, 36);
-            this.btnInc41.Name = "btnInc41";
-            this.btnInc41.Size = new System.Drawing.Size(17, 10);
-            this.btnInc41.TabIndex = 62;
-            this.btnInc41.Tag = "";
-            this.btnInc41.MouseDown += new System.Windows.Forms.MouseEventHandler(this.btnInc_MouseDown);
-            this.btnInc41.MouseUp += new System.Windows.Forms.MouseEventHandler(this.btnInc_MouseUp);
+            this.btnRepeatAmountDown._BasePosition = "0,8";
+            this.btnRepeatAmountDown._ClickPosition = "0,8";
+            this.btnRepeatAmountDown._DisabledPosition = "0,8";
+            this.btnRepeatAmountDown._OverPosition = "0,8";
+            this.btnRepeatAmountDown._SourceImg = SytaVik.Properties.Resources.UpDown;
+            this.btnRepeatAmountDown.AllowRightClick = false;
+            this.btnRepeatAmountDown.BackColor = System.Drawing.Color.Transparent;
+            this.btnRepeatAmountDown.DialogResult = System.Windows.Forms.DialogResult.None;
+            this.btnRepeatAmountDown.IsDefault = false;
+            this.btnRepeatAmountDown.IsEnabled = true;
+            this.btnRepeatAmountDown.IsResizable = false;
+            this.btnRepeatAmountDown.Location = new System.Drawing.Point(205, 36);
+            this.btnRepeatAmountDown.Name = "btnRepeatAmountDown";
+            this.btnRepeatAmountDown.Size = new System.Drawing.Size(17, 10);
+            this.btnRepeatAmountDown.TabIndex = 62;
+            this.btnRepeatAmountDown.Tag = "";
+            this.btnRepeatAmountDown.MouseDown += new System.Windows.Forms.MouseEventHandler(this.btnInc_MouseDown);
+            this.btnRepeatAmountDown.MouseUp += new System.Windows.Forms.MouseEventHandler(this.btnInc_MouseUp);
             // 
-            // btnInc40
+            // btnRepeatAmountUp
             // 
-            this.btnInc40._BasePosition = "0,0";
-            this.btnInc40._ClickPosition = "0,0";
-            this.btnInc40._DisabledPosition = "0,0";
-            this.btnInc40._OverPosition = "0,0";
-            this.btnInc40._SourceImg = SytaVik.Properties.Resources.UpDown;
-            this.btnInc40.AllowRightClick = false;
-            this.btnInc40.BackColor = System.Drawing.Color.Transparent;
-            this.btnInc40.DialogResult = System.Windows.Forms.DialogResult.None;
-            this.btnInc40.IsDefault = false;
-            this.btnInc40.IsEnabled = true;
-            this.btnInc40.IsResizable = false;
-            this.btnInc40.Location = new System.Drawing.Point(205, 25);
-            this.btnInc40.Name = "btnInc40";
-            this.btnInc40.Size = new System.Drawing.Size(16, 8);
-            this.btnInc40.TabIndex = 61;
-            this.btnInc40.Tag = "";
-            this.btnInc40.MouseDown += new System.Windows.Forms.MouseEventHandler(this.btnInc_MouseDown);
-            this.btnInc40.MouseUp += new System.Windows.Forms.MouseEventHandler(this.btnInc_MouseUp);
+            this.btnRepeatAmountUp._BasePosition = "0,0";
+            this.btnRepeatAmountUp._ClickPosition = "0,0";
+            this.btnRepeatAmountUp._DisabledPosition = "0,0";
+            this.btnRepeatAmountUp._OverPosition = "0,0";
+            this.btnRepeatAmountUp._SourceImg = SytaVik.Properties.Resources.UpDown;
+            this.btnRepeatAmountUp.AllowRightClick = false;
+            this.btnRepeatAmountUp.BackColor = System.Drawing.Color.Transparent;
+            this.btnRepeatAmountUp.DialogResult = System.Windows.Forms.DialogResult.None;
+            this.btnRepeatAmountUp.IsDefault = false;
+            this.btnRepeatAmountUp.IsEnabled = true;
+            this.btnRepeatAmountUp.IsResizable = false;
+            this.btnRepeatAmountUp.Location = new System.Drawing.Point(205, 25);
+            this.btnRepeatAmountUp.Name = "btnRepeatAmountUp";
+            this.btnRepeatAmountUp.Size = new System.Drawing.Size(16, 8);
+            this.btnRepeatAmountUp.TabIndex = 61;
+            this.btnRepeatAmountUp.Tag = "";
+            this.btnRepeatAmountUp.MouseDown += new System.Windows.Forms.MouseEventHandler(this.btnInc_MouseDown);
+            this.btnRepeatAmountUp.MouseUp += new System.Windows.Forms.MouseEventHandler(this.btnInc_MouseUp);
             // 
             // lblPauseSeconds
             // 
@@ -450,12 +450,12 @@ namespace SytaVik
         private System.Windows.Forms.ComboBox cbStandardSound;
         private System.Windows.Forms.Button btnStandardStop;
         private System.Windows.Forms.Button btnCustomStop;
-        private PNGButton btnInc91;
-        private PNGButton btnInc90;
-        private PNGButton btnInc71;
-        private PNGButton btnInc70;
-        private PNGButton btnInc41;
-        private PNGButton btnInc40;
+        private PNGButton btnPauseSecondsDown;
+        private PNGButton btnPauseSecondsUp;
+        private PNGButton btnPauseMinutesDown;
+        private PNGButton btnPauseMinutesUp;
+        private PNGButton btnRepeatAmountDown;
+        private PNGButton btnRepeatAmountUp;
         private System.Windows.Forms.Label lblSoundRepeatAmount;
     }
 }

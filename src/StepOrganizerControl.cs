@@ -18,15 +18,15 @@ namespace SytaVik
         private const int MAX_SECONDS_WITH_MINUTE = 59;
         private const int MAX_SECONDS_WITHOUT_MINUTE = 30;
 
-        private const int BEEP_PERIOD = 6;
-        private const int BEEP_TIMER_INTERVAL = 50;
+        private const int SPIN_TIMER_THRESHOLD = 6;
+        private const int SPIN_TIMER_INTERVAL = 50;
 
         private MusicPlayer player;
         private Timer btnTimer;
-        private TextBox inc;
+        private TextBox textBoxBeingChanged;
         private int action;
-        private int tCounter;
-        private int rTimer;
+        private int timerCounter;
+        private int spinValue;
         private int minValue;
         private int maxValue;
         private Color commonColor;
@@ -78,7 +78,7 @@ namespace SytaVik
 
             // The timer runs every 50 ms; the hold delay in btnTimer_Tick is counted in these
             // ticks.
-            btnTimer.Interval = BEEP_TIMER_INTERVAL;
+            btnTimer.Interval = SPIN_TIMER_INTERVAL;
             btnTimer.Tick += new EventHandler(btnTimer_Tick);
         }
 
@@ -100,7 +100,7 @@ namespace SytaVik
         /// пользователем на кнопки UP/DOWN, в пределах допустимого диапазона
         /// и возвращает получившееся значение.
         /// </summary>
-        private int ConvertBeforeEdit()
+        private int StepValue()
         {
             int value = 0;
 
@@ -108,12 +108,12 @@ namespace SytaVik
             // is copied out through the captured local.
             Dispatcher.Invoke(MainForm.GetInstance(), delegate()
             {
-                value = Convert.ToInt32(inc.Text);
+                value = Convert.ToInt32(textBoxBeingChanged.Text);
                 // An action of 1 raises the value and 2 lowers it, and neither moves it past the
                 // current bound, so the value stays at the bound.
                 if (action == 1 && value < maxValue) value++;
                 if (action == 2 && value > minValue) value--;
-                inc.Text = value.ToString();
+                textBoxBeingChanged.Text = value.ToString();
             });
 
             return value;
@@ -202,19 +202,19 @@ namespace SytaVik
         {
             // Увеличение значения при задержке указателя на кнопке больше заданного периода
 
-            if (tCounter == 0) rTimer = ConvertBeforeEdit();
-            tCounter++;
+            if (timerCounter == 0) spinValue = StepValue();
+            timerCounter++;
 
-            // MouseDown applies the first step with tCounter at 0, and each tick adds one, so
-            // auto-repeat starts once tCounter exceeds 6. That is 6 × 50 ms = 300 ms of holding,
+            // MouseDown applies the first step with timerCounter at 0, and each tick adds one, so
+            // auto-repeat starts once timerCounter exceeds 6. That is 6 × 50 ms = 300 ms of holding,
             // then one step every 50 ms.
-            if (tCounter > BEEP_PERIOD)
+            if (timerCounter > SPIN_TIMER_THRESHOLD)
             {
                 // изменение значения в поле, если кнопка ещё нажата
 
-                if (rTimer > minValue && rTimer < maxValue)
+                if (spinValue > minValue && spinValue < maxValue)
                 {
-                    rTimer = ConvertBeforeEdit();
+                    spinValue = StepValue();
                 }
                 else
                 {
@@ -338,48 +338,46 @@ namespace SytaVik
             string name = btn.Name;
 
             // определение текстового поля для изменения из состава
-            if (name == "btnInc40" || name == "btnInc41")
-                inc = tbSoundRepeatAmount;
-            if (name == "btnInc70" || name == "btnInc71")
-                inc = tbPauseMinutes;
-            if (name == "btnInc90" || name == "btnInc91")
-                inc = tbPauseSeconds;
+            if (name == "btnRepeatAmountUp" || name == "btnRepeatAmountDown")
+                textBoxBeingChanged = tbSoundRepeatAmount;
+            if (name == "btnPauseMinutesUp" || name == "btnPauseMinutesDown")
+                textBoxBeingChanged = tbPauseMinutes;
+            if (name == "btnPauseSecondsUp" || name == "btnPauseSecondsDown")
+                textBoxBeingChanged = tbPauseSeconds;
 
-            // The names ending in 0 are the up buttons and those ending in 1 are the down buttons,
-            // as placed in the designer.
-            if (name == "btnInc40" || name == "btnInc70" || name == "btnInc90")
+            if (name == "btnRepeatAmountUp" || name == "btnPauseMinutesUp" || name == "btnPauseSecondsUp")
                 action = 1; // увеличить
-            if (name == "btnInc41" || name == "btnInc71" || name == "btnInc91")
+            if (name == "btnRepeatAmountDown" || name == "btnPauseMinutesDown" || name == "btnPauseSecondsDown")
                 action = 2; // уменьшить
 
-            if (name == "btnInc40" || name == "btnInc41")
+            if (name == "btnRepeatAmountUp" || name == "btnRepeatAmountDown")
             {
                 minValue = MIN_MINUTES;
                 maxValue = MAX_MINUTES;
             }
 
-            if (name == "btnInc70" || name == "btnInc71")
+            if (name == "btnPauseMinutesUp" || name == "btnPauseMinutesDown")
             {
                 minValue = MIN_SECONDS;
                 maxValue = MAX_SECONDS_WITHOUT_MINUTE;
             }
 
-            if (name == "btnInc90" || name == "btnInc91")
+            if (name == "btnPauseSecondsUp" || name == "btnPauseSecondsDown")
             {
                 minValue = MIN_SECONDS;
                 maxValue = MAX_SECONDS_WITH_MINUTE;
             }
 
             // заменяем на начальное значения при undef в текстовом поле
-            if (!CommonUtils.CheckForNumeric(inc.Text))
-                inc.Text = inc == tbSoundRepeatAmount ? "1" : "0";
+            if (!CommonUtils.CheckForNumeric(textBoxBeingChanged.Text))
+                textBoxBeingChanged.Text = textBoxBeingChanged == tbSoundRepeatAmount ? "1" : "0";
 
             // на максимальное при превышении максимального значения
-            if (!CommonUtils.CheckForNumeric(inc.Text) || Int32.Parse(inc.Text) > maxValue)
-                inc.Text = maxValue.ToString();
+            if (!CommonUtils.CheckForNumeric(textBoxBeingChanged.Text) || Int32.Parse(textBoxBeingChanged.Text) > maxValue)
+                textBoxBeingChanged.Text = maxValue.ToString();
 
             // сбрасываем счётчик задержки
-            tCounter = 0;
+            timerCounter = 0;
             // The first step is applied at once on press, so a short click still changes the value
             // by one.
             btnTimer_Tick(this, EventArgs.Empty);
@@ -404,8 +402,8 @@ namespace SytaVik
             //*** проверка корректности ввода длительности сигнала при воспроизведении,
             //*** в противном случае поле подсвечивается как ошибочное
 
-            int minMinutes = 0
-              , maxMinutes = 0
+            int minAllowed = 0
+              , maxAllowed = 0
               ;
 
             TextBox tbThis = (TextBox)sender;
@@ -414,20 +412,20 @@ namespace SytaVik
             // 0 to 59.
             if (tbThis.Name == "tbSoundRepeatAmount")
             {
-                minMinutes = MIN_MINUTES;
-                maxMinutes = MAX_MINUTES;
+                minAllowed = MIN_MINUTES;
+                maxAllowed = MAX_MINUTES;
             }
 
             if (tbThis.Name == "tbPauseMinutes")
             {
-                minMinutes = MIN_SECONDS;
-                maxMinutes = MAX_SECONDS_WITHOUT_MINUTE;
+                minAllowed = MIN_SECONDS;
+                maxAllowed = MAX_SECONDS_WITHOUT_MINUTE;
             }
 
             if (tbThis.Name == "tbPauseSeconds")
             {
-                minMinutes = MIN_SECONDS;
-                maxMinutes = MAX_SECONDS_WITH_MINUTE;
+                minAllowed = MIN_SECONDS;
+                maxAllowed = MAX_SECONDS_WITH_MINUTE;
             }
 
             int buf;
@@ -435,8 +433,8 @@ namespace SytaVik
             // Empty or non-numeric text fails TryParse and is marked as an error, just like an
             // out-of-range number.
             bool ok = Int32.TryParse(tbThis.Text, out buf)
-              && buf >= minMinutes
-              && buf <= maxMinutes;
+              && buf >= minAllowed
+              && buf <= maxAllowed;
 
             // This colour is what IsValidationSuccess reads.
             tbThis.BackColor = ok ? commonColor : errorColor;

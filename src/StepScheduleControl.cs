@@ -41,7 +41,7 @@ namespace SytaVik
 
 		private int maxLimit;
 
-		private int value;
+		private int spinValue;
 
 		private Color validBackColor;
 
@@ -119,7 +119,7 @@ namespace SytaVik
 
 		private RadioButton radioButtonAtInterval;
 
-		private RadioButton radioButtonMonday;
+		private RadioButton radioButtonWeekDays;
 
 		private PNGButton buttonMinusHourInterval;
 
@@ -186,7 +186,7 @@ namespace SytaVik
 				{
 					periodMode = PeriodMode.EVERY_DAY;
 				}
-				else if (radioButtonMonday.Checked)
+				else if (radioButtonWeekDays.Checked)
 				{
 					periodMode = PeriodMode.AT_SPECIFIED_WEEK_DAYS;
 				}
@@ -206,7 +206,7 @@ namespace SytaVik
 				}
 				else
 				{
-					radioButton = radioButtonMonday;
+					radioButton = radioButtonWeekDays;
 				}
 				radioButton.Checked = true;
 			}
@@ -251,10 +251,9 @@ namespace SytaVik
 			{
 				// This setter only checks boxes and never clears them. A null list leaves all
 				// boxes unchanged, and duplicate days have no extra effect.
-				List<DayOfWeek> list = value;
-				if (list != null)
+				if (value != null)
 				{
-					foreach (DayOfWeek item in list)
+					foreach (DayOfWeek item in value)
 					{
 						if (item == DayOfWeek.Sunday)
 						{
@@ -454,7 +453,7 @@ namespace SytaVik
 			// This call runs after the fields are filled so the enabled state matches the loaded
 			// mode. Radio buttons that were never toggled do not fire CheckedChanged.
 			UpdateControlsEnableState();
-			spinTimer.Interval = 50;
+			spinTimer.Interval = SPIN_TIMER_INTERVAL;
 			spinTimer.Tick += spinTimer_Tick;
 		}
 
@@ -566,11 +565,11 @@ namespace SytaVik
 				// is selected.
 				UpdateControlEnableStateBaseOnRadioButtonState(c);
 			});
-			Control[] array = new Control[10]
+			Control[] periodControls = new Control[]
 			{
 				radioButtonEveryDay,
 				radioButtonOnce,
-				radioButtonMonday,
+				radioButtonWeekDays,
 				checkBoxSun,
 				checkBoxMon,
 				checkBoxTue,
@@ -580,8 +579,7 @@ namespace SytaVik
 				checkBoxSat
 			};
 			Color backColor = groupBox2.BackColor;
-			Control[] array2 = array;
-			foreach (Control control in array2)
+			foreach (Control control in periodControls)
 			{
 				// Disabled period controls get a transparent background, and enabled ones take the
 				// group box colour.
@@ -593,8 +591,7 @@ namespace SytaVik
 		{
 			// The warning row is shown only when at least one of the task's actions has
 			// WarningMessageFlag set. A null action list hides it.
-			bool flag = IsTaskContainsEventWarningAction(task);
-			warningSettingControl.Visible = flag;
+			warningSettingControl.Visible = IsTaskContainsEventWarningAction(task);
 			// The options group is 95 pixels tall when the warning row is shown and 71 when it is
 			// hidden.
 			groupBoxAdditionalOptions.Height = ((!warningSettingControl.Visible) ? 71 : 95);
@@ -602,7 +599,7 @@ namespace SytaVik
 
 		private void UpdateControlEnableStateBaseOnRadioButtonState(Control c)
 		{
-			c.Enabled = radioButtonMonday.Checked;
+			c.Enabled = radioButtonWeekDays.Checked;
 		}
 
 		public bool IsValidationSuccess()
@@ -610,35 +607,35 @@ namespace SytaVik
 			// Most fields count as valid only when their back colour is still validBackColor,
 			// which textBoxValue_TextChanged maintains. The warning amount is checked only while
 			// the warning control is visible.
-			bool flag = textBoxHourAfter.BackColor == validBackColor && textBoxHourExact.BackColor == validBackColor && textBoxMinuteAfter.BackColor == validBackColor && textBoxMinuteExact.BackColor == validBackColor && textBoxHourAfterInterval.BackColor == validBackColor && textBoxMinuteAfterInterval.BackColor == validBackColor && (!warningSettingControl.Visible || warningSettingControl.WarningSecondsAmount > 0);
+			bool isValid = textBoxHourAfter.BackColor == validBackColor && textBoxHourExact.BackColor == validBackColor && textBoxMinuteAfter.BackColor == validBackColor && textBoxMinuteExact.BackColor == validBackColor && textBoxHourAfterInterval.BackColor == validBackColor && textBoxMinuteAfterInterval.BackColor == validBackColor && (!warningSettingControl.Visible || warningSettingControl.WarningSecondsAmount > 0);
 			if (radioButtonAfterTimeExpires.Checked)
 			{
-				int num = 0;
-				int num2 = 0;
-				bool flag2 = int.TryParse(textBoxHourAfter.Text, out num);
-				flag2 = (flag2 && int.TryParse(textBoxMinuteAfter.Text, out num2));
+				int hours = 0;
+				int minutes = 0;
+				bool parsed = int.TryParse(textBoxHourAfter.Text, out hours);
+				parsed = (parsed && int.TryParse(textBoxMinuteAfter.Text, out minutes));
 				// A delay of 0 hours and 0 minutes is rejected, as is text that does not parse.
-				if (!flag2 || (num == 0 && num2 == 0))
+				if (!parsed || (hours == 0 && minutes == 0))
 				{
-					flag = false;
+					isValid = false;
 				}
 			}
 			if (radioButtonAtInterval.Checked)
 			{
-				int num3 = 0;
-				int num4 = 0;
-				bool flag3 = int.TryParse(textBoxHourAfterInterval.Text, out num3);
-				flag3 = (flag3 && int.TryParse(textBoxMinuteAfterInterval.Text, out num4));
+				int hours = 0;
+				int minutes = 0;
+				bool parsed = int.TryParse(textBoxHourAfterInterval.Text, out hours);
+				parsed = (parsed && int.TryParse(textBoxMinuteAfterInterval.Text, out minutes));
 				// An interval of 0 hours and 0 minutes is rejected in the same way.
-				if (!flag3 || (num3 == 0 && num4 == 0))
+				if (!parsed || (hours == 0 && minutes == 0))
 				{
-					flag = false;
+					isValid = false;
 				}
 			}
-			return flag;
+			return isValid;
 		}
 
-		private int Dummy()
+		private int StepValue()
 		{
 			int newValue = 0;
 			// The step runs through Dispatcher.Invoke on the main form. The result is read from
@@ -666,16 +663,16 @@ namespace SytaVik
 		{
 			if (timerCounter == 0)
 			{
-				value = Dummy();
+				spinValue = StepValue();
 			}
 			// After the first step, the value holds for six ticks (about 300 ms at the 50 ms
 			// interval). It then steps once per tick while it stays strictly inside the limits,
 			// and the timer stops once it reaches either limit.
-			if (++timerCounter > 6)
+			if (++timerCounter > SPIN_TIMER_THRESHOLD)
 			{
-				if (value > minLimit && value < maxLimit)
+				if (spinValue > minLimit && spinValue < maxLimit)
 				{
-					value = Dummy();
+					spinValue = StepValue();
 					return;
 				}
 				spinTimer.Stop();
@@ -684,8 +681,7 @@ namespace SytaVik
 
 		private void spinButton_MouseDown(object sender, MouseEventArgs e)
 		{
-			PNGButton pNGButton = (PNGButton)sender;
-			string name = pNGButton.Name;
+			string name = ((PNGButton)sender).Name;
 			// Buttons are matched by Name, so every spin button must keep a distinct Name for the
 			// field and the limits to be chosen correctly.
 			if (name == buttonPlusHourAfter.Name || name == buttonMinusHourAfter.Name)
@@ -730,19 +726,19 @@ namespace SytaVik
 			if (name == buttonPlusExactHour.Name || name == buttonMinusExactHour.Name)
 			{
 				minLimit = 0;
-				maxLimit = 23;
+				maxLimit = H_VALUE_EXACT_MAX;
 			}
 			if (name == buttonPlusHourInterval.Name || name == buttonMinusHourInterval.Name)
 			{
-				minLimit = 0;
-				maxLimit = 23;
+				minLimit = H_VALUE_INTERVAL_MIN;
+				maxLimit = H_VALUE_INTERVAL_MAX;
 			}
 			if (name == buttonPlusMinuteAfter.Name || name == buttonMinusMinuteAfter.Name || name == buttonPlusExactMinute.Name || name == buttonMinusExactMinute.Name || name == buttonPlusMinuteInterval.Name || name == buttonMinusMinuteInterval.Name)
 			{
-				minLimit = 0;
-				maxLimit = 59;
+				minLimit = M_VALUE_EXACT_MIN;
+				maxLimit = M_VALUE_EXACT_MAX;
 			}
-			// Non-numeric text is reset to "0" before spinning, so the parse inside Dummy has a
+			// Non-numeric text is reset to "0" before spinning, so the parse inside StepValue has a
 			// number to work on.
 			if (!CommonUtils.CheckForNumeric(textBoxBeingChanged.Text))
 			{
@@ -771,45 +767,45 @@ namespace SytaVik
 			UpdateControlsEnableState();
 		}
 
-		private void checkBoxInterval_SelectedStateChanged(object sender, EventArgs e)
+		private void radioButtonPeriod_SelectedStateChanged(object sender, EventArgs e)
 		{
 			UpdateControlsEnableState();
 		}
 
 		private void textBoxValue_TextChanged(object sender, EventArgs e)
 		{
-			int num = 0;
-			int num2 = 0;
+			int minValue = 0;
+			int maxValue = 0;
 			TextBox textBox = (TextBox)sender;
 			string name = textBox.Name;
 			if (name == textBoxHourAfter.Name)
 			{
-				num = 0;
+				minValue = 0;
 				// The after-delay hour field accepts 0 to 99. The exact and interval hour fields
 				// accept 0 to 23, and all minute fields accept 0 to 59. MaxLength 2 keeps input at
 				// two digits.
-				num2 = 99;
+				maxValue = 99;
 			}
 			if (name == textBoxHourExact.Name)
 			{
-				num = 0;
-				num2 = 23;
+				minValue = 0;
+				maxValue = H_VALUE_EXACT_MAX;
 			}
 			if (name == textBoxHourAfterInterval.Name)
 			{
-				num = 0;
-				num2 = 23;
+				minValue = H_VALUE_INTERVAL_MIN;
+				maxValue = H_VALUE_INTERVAL_MAX;
 			}
 			if (name == textBoxMinuteAfter.Name || name == textBoxMinuteExact.Name || name == textBoxMinuteAfterInterval.Name)
 			{
-				num = 0;
-				num2 = 59;
+				minValue = M_VALUE_EXACT_MIN;
+				maxValue = M_VALUE_EXACT_MAX;
 			}
 			int result;
-			bool flag = int.TryParse(textBox.Text, out result);
-			flag = (flag && result >= num && result <= num2);
+			bool isValid = int.TryParse(textBox.Text, out result);
+			isValid = (isValid && result >= minValue && result <= maxValue);
 			// The colour set here is the validation state that IsValidationSuccess reads later.
-			textBox.BackColor = (flag ? validBackColor : invalidBackColor);
+			textBox.BackColor = (isValid ? validBackColor : invalidBackColor);
 		}
 
 		protected override void Dispose(bool disposing)
@@ -835,7 +831,7 @@ namespace SytaVik
             this.checkBoxWed = new System.Windows.Forms.CheckBox();
             this.checkBoxTue = new System.Windows.Forms.CheckBox();
             this.checkBoxMon = new System.Windows.Forms.CheckBox();
-            this.radioButtonMonday = new System.Windows.Forms.RadioButton();
+            this.radioButtonWeekDays = new System.Windows.Forms.RadioButton();
             this.radioButtonEveryDay = new System.Windows.Forms.RadioButton();
             this.radioButtonOnce = new System.Windows.Forms.RadioButton();
             this.groupBox3 = new System.Windows.Forms.GroupBox();
@@ -926,7 +922,7 @@ namespace SytaVik
             this.groupBox2.Controls.Add(this.checkBoxWed);
             this.groupBox2.Controls.Add(this.checkBoxTue);
             this.groupBox2.Controls.Add(this.checkBoxMon);
-            this.groupBox2.Controls.Add(this.radioButtonMonday);
+            this.groupBox2.Controls.Add(this.radioButtonWeekDays);
             this.groupBox2.Controls.Add(this.radioButtonEveryDay);
             this.groupBox2.Controls.Add(this.radioButtonOnce);
             this.groupBox2.Location = new System.Drawing.Point(3, 135);
@@ -1006,15 +1002,15 @@ namespace SytaVik
             this.checkBoxMon.Text = "Mon";
             this.checkBoxMon.UseVisualStyleBackColor = true;
             // 
-            // radioButtonMonday
+            // radioButtonWeekDays
             // 
-            this.radioButtonMonday.Location = new System.Drawing.Point(6, 66);
-            this.radioButtonMonday.Name = "radioButtonMonday";
-            this.radioButtonMonday.Size = new System.Drawing.Size(169, 17);
-            this.radioButtonMonday.TabIndex = 20;
-            this.radioButtonMonday.Text = "At specified week days:";
-            this.radioButtonMonday.UseVisualStyleBackColor = true;
-            this.radioButtonMonday.CheckedChanged += new System.EventHandler(this.checkBoxInterval_SelectedStateChanged);
+            this.radioButtonWeekDays.Location = new System.Drawing.Point(6, 66);
+            this.radioButtonWeekDays.Name = "radioButtonWeekDays";
+            this.radioButtonWeekDays.Size = new System.Drawing.Size(169, 17);
+            this.radioButtonWeekDays.TabIndex = 20;
+            this.radioButtonWeekDays.Text = "At specified week days:";
+            this.radioButtonWeekDays.UseVisualStyleBackColor = true;
+            this.radioButtonWeekDays.CheckedChanged += new System.EventHandler(this.radioButtonPeriod_SelectedStateChanged);
             // 
             // radioButtonEveryDay
             // 
@@ -1024,7 +1020,7 @@ namespace SytaVik
             this.radioButtonEveryDay.TabIndex = 19;
             this.radioButtonEveryDay.Text = "Every day";
             this.radioButtonEveryDay.UseVisualStyleBackColor = true;
-            this.radioButtonEveryDay.CheckedChanged += new System.EventHandler(this.checkBoxInterval_SelectedStateChanged);
+            this.radioButtonEveryDay.CheckedChanged += new System.EventHandler(this.radioButtonPeriod_SelectedStateChanged);
             // 
             // radioButtonOnce
             // 
@@ -1036,7 +1032,7 @@ namespace SytaVik
             this.radioButtonOnce.TabStop = true;
             this.radioButtonOnce.Text = "Once";
             this.radioButtonOnce.UseVisualStyleBackColor = false;
-            this.radioButtonOnce.CheckedChanged += new System.EventHandler(this.checkBoxInterval_SelectedStateChanged);
+            this.radioButtonOnce.CheckedChanged += new System.EventHandler(this.radioButtonPeriod_SelectedStateChanged);
             // 
             // groupBox3
             // 

@@ -134,10 +134,10 @@ namespace SytaVik.Tests
             Find<TextBox>(form, "tbPauseMinutes").Text = "30";
             Find<TextBox>(form, "tbPauseSeconds").Text = "58";
 
-            Press(form, "btnInc40");
-            Press(form, "btnInc70");
-            Press(form, "btnInc90");
-            Press(form, "btnInc90");
+            Press(form, "btnRepeatAmountUp");
+            Press(form, "btnPauseMinutesUp");
+            Press(form, "btnPauseSecondsUp");
+            Press(form, "btnPauseSecondsUp");
 
             Assert.Equal(new[] { "2", "30", "59" }, new[] { "tbSoundRepeatAmount", "tbPauseMinutes", "tbPauseSeconds" }.Select(box => Find<TextBox>(form, box).Text));
             Assert.Equal(System.Drawing.SystemColors.Window, Find<TextBox>(form, "tbSoundRepeatAmount").BackColor);
