@@ -14,7 +14,7 @@ namespace SytaVik
     public class AboutPanel : UserControl
     {
         const string DOT = ".";
-        bool _makeRequestForceDF = false;
+        bool _showNewVersionForm = false;
         bool _registered = false;
         string _licUser;
         NumberFormatInfo _numberFormat;
@@ -34,7 +34,6 @@ namespace SytaVik
         private Label lblLicenseFor;
         private Label lblTrialNotRegistered;
         private LinkLabel linkBase;
-        static AsyncAction _AppClose;
 
         public AboutPanel()
         {
@@ -60,7 +59,6 @@ namespace SytaVik
             WebDownload d;
             string current;
             string reqUrl;
-            AsyncAction NoNewVersionAvailable = null;
 
             try
             {
@@ -72,8 +70,7 @@ namespace SytaVik
                 d.DownloadDataAsync(new Uri(reqUrl, UriKind.Absolute));
                 d.DownloadDataCompleted += new DownloadDataCompletedEventHandler(OnNewAppVersionRequestComplete);
                 MainForm f = MainForm.GetInstance();
-                if (NoNewVersionAvailable == null) NoNewVersionAvailable = NoNewAppVersionAvailable;
-                Dispatcher.Invoke(f, NoNewVersionAvailable);
+                Dispatcher.Invoke(f, ShowCheckingNewVersionStatus);
             }
             catch (Exception ex)
             {
@@ -112,23 +109,20 @@ namespace SytaVik
                     if (e.Error != null) return;
 
                     string newVer = Encoding.UTF8.GetString(e.Result);
-                    double _newVer = double.Parse(newVer, _numberFormat);
+                    double newVersion = double.Parse(newVer, _numberFormat);
 
-                    if (_newVer > 0)
+                    if (newVersion > 0)
                     {
-                        lblProgress.Text = string.Format(Constants.NEW_VERSION_STATUS, _newVer.ToString());
+                        lblProgress.Text = string.Format(Constants.NEW_VERSION_STATUS, newVersion.ToString());
                         lblProgress.Visible = true;
                         btnCheckForUpdates.Visible = false;
                         btnDownloadAndUpdate.Visible = true;
                         pbProgress.Visible = false;
 
-                        if (_makeRequestForceDF)
+                        if (_showNewVersionForm)
                         {
                             NewVersionAvailableForm newVerForm = new NewVersionAvailableForm();
-                            newVerForm.CurrentVersion = 1.5.ToString(new NumberFormatInfo()
-                            {
-                                NumberDecimalSeparator = "."
-                            });
+                            newVerForm.CurrentVersion = 1.5.ToString(_numberFormat);
                             newVerForm.NewVersion = newVer;
                             DialogResult r = newVerForm.ShowDialog();
 
@@ -194,8 +188,7 @@ namespace SytaVik
 
                 // Shut down the app for installer process to commence
                 MainForm f = MainForm.GetInstance();
-                if (_AppClose == null) _AppClose = AppClose; // memory caching
-                Dispatcher.Invoke(f, _AppClose);
+                Dispatcher.Invoke(f, AppClose);
             }
             catch (Exception ex)
             {
@@ -232,7 +225,7 @@ namespace SytaVik
             {
                 lblTrialNotRegistered.Visible = true;
                 lblTrialNotRegistered.Text = string.Format("You have {0} days remaining.", LUtils.TrialDaysRemaining);
-                lblLicenseOwner.Text = string.Format(Constants.UNREGISTERED);
+                lblLicenseOwner.Text = Constants.UNREGISTERED;
 
                 btnCheckForUpdates.Location = new Point(6, 297);
                 btnDownloadAndUpdate.Location = new Point(6, 297);
@@ -243,7 +236,7 @@ namespace SytaVik
 
         public void MakeExternalVersionCheckRequest()
         {
-            _makeRequestForceDF = true;
+            _showNewVersionForm = true;
             MakeVersionCheckRequest();
         }
 
@@ -286,7 +279,7 @@ namespace SytaVik
         {
             if (CommonUtils.CheckInternetConnection())
             {
-                _makeRequestForceDF = false;
+                _showNewVersionForm = false;
                 MakeVersionCheckRequest();
             }
             else
@@ -557,7 +550,7 @@ namespace SytaVik
 
         }
 
-        void NoNewAppVersionAvailable()
+        void ShowCheckingNewVersionStatus()
         {
             lblProgress.Visible = true;
             lblProgress.Text = Constants.CHECKING_NEW_VERSION_STATUS;

@@ -28,7 +28,7 @@ namespace SytaVik
 		}
 		public override string ToString()
 		{
-			return string.Format("Drive: {0}  [Total:{1}/Free:{2}]", this.Letter, this.GetConvertedStr((float)this.DriveInfo.TotalSize), this.GetConvertedStr((float)this.DriveInfo.TotalFreeSpace));
+			return string.Format("Drive: {0}  [Total:{1}/Free:{2}]", this.Letter, this.GetConvertedStr(this.DriveInfo.TotalSize), this.GetConvertedStr(this.DriveInfo.TotalFreeSpace));
 		}
 		private string GetConvertedStr(float val)
 		{

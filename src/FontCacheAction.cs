@@ -25,10 +25,9 @@ namespace SytaVik
 				if (System.IO.Directory.Exists(path))
 				{
 					string[] files = System.IO.Directory.GetFiles(path, "filtercache.*");
-					string[] array = files;
-					for (int i = 0; i < array.Length; i++)
+					for (int i = 0; i < files.Length; i++)
 					{
-						text = array[i];
+						text = files[i];
 						System.IO.File.Delete(text);
 					}
 				}

@@ -19,17 +19,16 @@ namespace SytaVik
 			bool result = false;
 			try
 			{
-				string environmentVariable = System.Environment.GetEnvironmentVariable("windir");
-				string path = System.IO.Path.Combine(environmentVariable, "MEMORY.dmp");
+				string windowsDir = System.Environment.GetEnvironmentVariable("windir");
+				string path = System.IO.Path.Combine(windowsDir, "MEMORY.dmp");
 				if (System.IO.File.Exists(path))
 				{
 					System.IO.File.Delete(path);
 				}
-				string[] files = System.IO.Directory.GetFiles(System.IO.Path.Combine(environmentVariable, "Minidump"), "*.dmp");
-				string[] array = files;
-				for (int i = 0; i < array.Length; i++)
+				string[] files = System.IO.Directory.GetFiles(System.IO.Path.Combine(windowsDir, "Minidump"), "*.dmp");
+				for (int i = 0; i < files.Length; i++)
 				{
-					string fileName = array[i];
+					string fileName = files[i];
 					System.IO.File.Delete(fileName);
 				}
 				result = true;

@@ -7,46 +7,19 @@ namespace SytaVik
 	{
 		private Queue<Task> _tasks;
 		private bool _isExecuting;
-		private System.EventHandler<TasksExecutionEventArgs> _stateChanged;
-		private MainForm templForm;
+		private MainForm _mainForm;
 		public MainForm MainForm
 		{
 			get
 			{
-				return this.templForm;
+				return this._mainForm;
 			}
 			set
 			{
-				this.templForm = value;
+				this._mainForm = value;
 			}
 		}
-		public event System.EventHandler<TasksExecutionEventArgs> TasksExecutionStateChanged
-		{
-			add
-			{
-				System.EventHandler<TasksExecutionEventArgs> eventHandler = this._stateChanged;
-				System.EventHandler<TasksExecutionEventArgs> eventHandler2;
-				do
-				{
-					eventHandler2 = eventHandler;
-					System.EventHandler<TasksExecutionEventArgs> value2 = (System.EventHandler<TasksExecutionEventArgs>)System.Delegate.Combine(eventHandler2, value);
-					eventHandler = System.Threading.Interlocked.CompareExchange<System.EventHandler<TasksExecutionEventArgs>>(ref this._stateChanged, value2, eventHandler2);
-				}
-				while (eventHandler != eventHandler2);
-			}
-			remove
-			{
-				System.EventHandler<TasksExecutionEventArgs> eventHandler = this._stateChanged;
-				System.EventHandler<TasksExecutionEventArgs> eventHandler2;
-				do
-				{
-					eventHandler2 = eventHandler;
-					System.EventHandler<TasksExecutionEventArgs> value2 = (System.EventHandler<TasksExecutionEventArgs>)System.Delegate.Remove(eventHandler2, value);
-					eventHandler = System.Threading.Interlocked.CompareExchange<System.EventHandler<TasksExecutionEventArgs>>(ref this._stateChanged, value2, eventHandler2);
-				}
-				while (eventHandler != eventHandler2);
-			}
-		}
+		public event System.EventHandler<TasksExecutionEventArgs> TasksExecutionStateChanged;
 		public void AddTask(Task task)
 		{
 			IEActionPreStartRequest.Instance.Reset();
@@ -65,7 +38,7 @@ namespace SytaVik
 			if (!this._isExecuting)
 			{
 				this._isExecuting = true;
-				new Thread(new ThreadStart(this.MainExecutionLoop))
+				new Thread(this.MainExecutionLoop)
 				{
 					IsBackground = true,
 					Priority = System.Threading.ThreadPriority.Normal
@@ -81,7 +54,7 @@ namespace SytaVik
 			while (this._tasks.Count > 0)
 			{
 				Task task = this._tasks.Dequeue();
-				System.EventHandler<TasksExecutionEventArgs> stateChanged = this._stateChanged;
+				System.EventHandler<TasksExecutionEventArgs> stateChanged = this.TasksExecutionStateChanged;
 				if (stateChanged != null)
 				{
 					stateChanged(this, new TasksExecutionEventArgs(task, TaskState.STARTED));
@@ -92,7 +65,7 @@ namespace SytaVik
 					{
 						if (current.RequestActionReady())
 						{
-							current.Task.LastExecutionDate = new System.DateTime?(System.DateTime.Now);
+							current.Task.LastExecutionDate = System.DateTime.Now;
 							current.Execute();
 						}
 					}
@@ -116,8 +89,7 @@ namespace SytaVik
 					}
 					if (stateChanged != null)
 					{
-						TaskState taskState = TaskState.FINISHED;
-						stateChanged(this, new TasksExecutionEventArgs(task, taskState));
+						stateChanged(this, new TasksExecutionEventArgs(task, TaskState.FINISHED));
 					}
 				}
 			}

@@ -2,10 +2,8 @@ namespace SytaVik
 {
     using global::System;
     using global::System.Collections.Generic;
-    using global::System.Diagnostics;
     using global::System.IO;
     using global::System.Reflection;
-    using global::System.Runtime.CompilerServices;
     using global::System.Text;
     using global::System.Xml;
 

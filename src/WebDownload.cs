@@ -1,11 +1,7 @@
 namespace SytaVik
 {
     using global::System;
-    using global::System.Collections.Generic;
-    using global::System.Diagnostics;
-    using global::System.IO;
     using global::System.Net;
-    using global::System.Runtime.CompilerServices;
 
     public class WebDownload : WebClient    //WebClient with a request timeout
     {
