@@ -24,7 +24,7 @@ namespace SytaVik
 			if (!this._noReplyFlag)
 			{
 				this._result = false;
-				if (System.Diagnostics.Process.GetProcessesByName("firefox").Length <= 0)
+				if (System.Diagnostics.Process.GetProcessesByName(_appName).Length <= 0)
 				{
 					this._result = true;
 				}
@@ -38,7 +38,7 @@ namespace SytaVik
 					{
 						try
 						{
-							System.Diagnostics.Process[] processesByName = System.Diagnostics.Process.GetProcessesByName("firefox");
+							System.Diagnostics.Process[] processesByName = System.Diagnostics.Process.GetProcessesByName(_appName);
 							for (int i = 0; i < processesByName.Length; i++)
 							{
 								System.Diagnostics.Process process = processesByName[i];

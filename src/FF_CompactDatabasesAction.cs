@@ -21,8 +21,8 @@ namespace SytaVik
             bool result = false;
             try
             {
-                string projDir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\Mozilla\Firefox\Profiles\");
-                foreach (string profileDir in Directory.GetDirectories(projDir))
+                string profilesDir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\Mozilla\Firefox\Profiles\");
+                foreach (string profileDir in Directory.GetDirectories(profilesDir))
                 {
                     try
                     {

@@ -21,9 +21,9 @@ namespace SytaVik
             bool result = false;
             try
             {
-                string projDir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\Mozilla\Firefox\Profiles\");
+                string profilesDir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\Mozilla\Firefox\Profiles\");
                 string localProfilesDir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), @"Mozilla\Firefox\Profiles");
-                foreach (string profileDir in Directory.GetDirectories(projDir))
+                foreach (string profileDir in Directory.GetDirectories(profilesDir))
                 {
                     try
                     {

@@ -32,8 +32,8 @@ namespace SytaVik
             try
             {
                 // No Firefox profile folder means the action returns false.
-                string projDir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\Mozilla\Firefox\Profiles\");
-                string[] profileDirs = Directory.GetDirectories(projDir);
+                string profilesDir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\Mozilla\Firefox\Profiles\");
+                string[] profileDirs = Directory.GetDirectories(profilesDir);
                 foreach (var profileDir in profileDirs)
                 {
                     try

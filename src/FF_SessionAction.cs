@@ -33,8 +33,8 @@ namespace SytaVik
             {
                 // A missing Profiles folder makes GetDirectories throw, and the outer catch then
                 // returns false.
-                string projDir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\Mozilla\Firefox\Profiles\");
-                string[] profileDirs = Directory.GetDirectories(projDir);
+                string profilesDir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\Mozilla\Firefox\Profiles\");
+                string[] profileDirs = Directory.GetDirectories(profilesDir);
                 // These session file names are removed from every profile folder.
                 string[] delTargets = new string[] { "sessionstore.js", "sessionstore.bak", "previous.js" };
                 foreach (var profileDir in profileDirs)

@@ -11,7 +11,7 @@ namespace SytaVik
         /// Set once any wipe run starts and never cleared, so CheckAndKillCipherProcess acts on
         /// every later call.
         /// </summary>
-        private static bool _isCwe;
+        private static bool _isWipeStarted;
         /// <summary>
         /// Static, so a cancel request affects all instances; it is checked only between drives,
         /// never during a Cipher run.
@@ -42,7 +42,7 @@ namespace SytaVik
         public override bool Execute()
         {
             bool result = false;
-            _isCwe = true;
+            _isWipeStarted = true;
 
             try
             {
@@ -81,7 +81,7 @@ namespace SytaVik
                 throw new Exception("Invalid Param");
 
             // Build a ProcessStartInfo 
-            ProcessStartInfo psInfo = new ProcessStartInfo(@"Cipher.exe", String.Format("/W:{0}:", drive.ToString()));
+            ProcessStartInfo psInfo = new ProcessStartInfo(@"Cipher.exe", String.Format("/W:{0}:", drive));
             psInfo.UseShellExecute = false;
             psInfo.WindowStyle = ProcessWindowStyle.Hidden;
             psInfo.CreateNoWindow = true;
@@ -101,13 +101,12 @@ namespace SytaVik
         }
         public static void CheckAndKillCipherProcess()
         {
-            if (_isCwe)
+            if (_isWipeStarted)
             {
-                var pm = _cipherProc;
-                if (pm != null && !pm.HasExited)
+                if (_cipherProc != null && !_cipherProc.HasExited)
                 {
                     // Kills only the Cipher process that this action started.
-                    pm.Kill();
+                    _cipherProc.Kill();
 
                 }
             }

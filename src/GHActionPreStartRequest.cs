@@ -30,8 +30,8 @@ namespace SytaVik {
                     }.ShowDialog(MainForm.GetInstance());
                     if (res == DialogResult.OK) {
                         try {
-                            Process[] islProcs = Process.GetProcessesByName(StringTable.Get(5532));
-                            foreach (Process pc in islProcs)
+                            Process[] chromeProcs = Process.GetProcessesByName(StringTable.Get(5532));
+                            foreach (Process pc in chromeProcs)
                                 pc.Kill();
                             _ready = true;
                         }

@@ -35,9 +35,9 @@ namespace SytaVik
                 // Only the Default profile is cleared; other Chrome profiles under User Data are
                 // untouched.
                 string dataPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), @"Google\Chrome\User Data\Default");
-                string webLocalStorageDbPath = Path.Combine(dataPath, "Login Data");
+                string loginDataPath = Path.Combine(dataPath, "Login Data");
                 // Only the logins table is cleared; the Login Data file itself is kept.
-                CommonUtils.ClearGHTable(webLocalStorageDbPath, "logins");
+                CommonUtils.ClearGHTable(loginDataPath, "logins");
 
                 // True means no exception escaped, not that any rows existed to clear.
                 result = true;

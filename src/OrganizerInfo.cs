@@ -7,7 +7,7 @@ namespace SytaVik
 	{
         private string _remindAbout;
         private SoundMode _soundMode;
-        private int _stdSoundDummyIndex;
+        private int _standardSoundIndex;
         private string _customSoundFileName;
         private int _soundRepeatValue;
         private int _pauseMinutes;
@@ -38,11 +38,11 @@ namespace SytaVik
         {
             get
             {
-                return this._stdSoundDummyIndex;
+                return this._standardSoundIndex;
             }
             set
             {
-                this._stdSoundDummyIndex = value;
+                this._standardSoundIndex = value;
             }
         }
         public string CustomSoundFileName

@@ -125,7 +125,7 @@ namespace SytaVik
             IsEnabled = Enabled;
         }
 
-        private void DoEvents(MouseEventArgs e)
+        private void RaiseClick(MouseEventArgs e)
         {
             //Dialog Result
             if (ParentForm != null && DialogResult != DialogResult.None)
@@ -251,7 +251,7 @@ namespace SytaVik
                 if (handler != null) handler(this, e);
                 // Click fires only when the release happens over the image; a drag-off release
                 // raises MouseUp without Click.
-                if (cursorInPicBx) DoEvents(e);
+                if (cursorInPicBx) RaiseClick(e);
             }
         }
 
@@ -414,7 +414,7 @@ namespace SytaVik
             // Clicks from code raise the dialog result and Click without the press and hover image
             // changes.
             if (CanSelect)
-                DoEvents(null);
+                RaiseClick(null);
         }
 
         #endregion

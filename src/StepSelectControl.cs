@@ -126,7 +126,7 @@ namespace SytaVik
 			}
 			else
 			{
-				this.nameTextBox.Text = GetTaskName2();
+				this.nameTextBox.Text = GetDefaultTaskName();
 			}
 		}
 		#endregion
@@ -341,10 +341,8 @@ namespace SytaVik
 		/// then tries 1, 2, 3 and so on until no task has that name. For example, with tasks
 		/// "Default" and "1", it returns "2". Comparison is case-sensitive.
 		/// </summary>
-		private string GetTaskName2()
+		private string GetDefaultTaskName()
 		{
-			string taskName = DefaultTaskNameText;
-
 			List<Task> tasks = MainForm.GetInstance().Tasks;
 
 			int suffix = 0;
@@ -366,8 +364,7 @@ namespace SytaVik
 			}
 			while (find);
 
-			taskName = fullName;
-			return taskName;
+			return fullName;
 		}
 		#endregion
 
@@ -392,98 +389,98 @@ namespace SytaVik
 			}
 			else if (e.Node.Text.ToLower() == OrganizerText.ToLower())
 			{
-				int level1 = e.Node.Bounds.Y;
+				int nodeTop = e.Node.Bounds.Y;
 
-				e.Graphics.DrawImage(Resources.OrganizerIcon, 2, level1 - 1, 16, 16);
+				e.Graphics.DrawImage(Resources.OrganizerIcon, 2, nodeTop - 1, 16, 16);
 
 				e.Graphics.DrawString(OrganizerText,
 					new Font("Tahoma", 8f, FontStyle.Bold),
 					new SolidBrush(Color.FromArgb(19, 109, 236)),
-					20f, level1);
+					20f, nodeTop);
 				return;
 			}
 			else if (e.Node.Text.ToLower() == FileSystemCleanupText.ToLower())
 			{
-				int level1 = e.Node.Bounds.Y;
+				int nodeTop = e.Node.Bounds.Y;
 
-				e.Graphics.DrawImage(Resources.FSIcon, 2, level1 - 1, 16, 16);
+				e.Graphics.DrawImage(Resources.FSIcon, 2, nodeTop - 1, 16, 16);
 
 				e.Graphics.DrawString(FileSystemCleanupText,
 					new Font("Tahoma", 8f, FontStyle.Bold),
 					new SolidBrush(Color.FromArgb(19, 109, 236)),
-					20f, level1);
+					20f, nodeTop);
 				return;
 			}
 			else if (e.Node.Text.ToLower() == WindowsExplorerCleanupText.ToLower())
 			{
-				int level1 = e.Node.Bounds.Y;
+				int nodeTop = e.Node.Bounds.Y;
 
-				e.Graphics.DrawImage(Resources.WindowsExplorerIcon, 2, level1 - 1, 16, 16);
+				e.Graphics.DrawImage(Resources.WindowsExplorerIcon, 2, nodeTop - 1, 16, 16);
 
 				e.Graphics.DrawString(WindowsExplorerCleanupText,
 					new Font("Tahoma", 8f, FontStyle.Bold),
 					new SolidBrush(Color.FromArgb(19, 109, 236)),
-					20f, level1);
+					20f, nodeTop);
 				return;
 			}
 			else if (e.Node.Text.ToLower() == SystemCleanupText.ToLower())
 			{
-				int level1 = e.Node.Bounds.Y;
+				int nodeTop = e.Node.Bounds.Y;
 
-				e.Graphics.DrawImage(Resources.SystemIcon, 2, level1 - 1, 16, 16);
+				e.Graphics.DrawImage(Resources.SystemIcon, 2, nodeTop - 1, 16, 16);
 
 				e.Graphics.DrawString(SystemCleanupText,
 					new Font("Tahoma", 8f, FontStyle.Bold),
 					new SolidBrush(Color.FromArgb(19, 109, 236)),
-					20f, level1);
+					20f, nodeTop);
 				return;
 			}
 			else if (e.Node.Text.ToLower() == SkypeCleanupText.ToLower())
 			{
-				int level1 = e.Node.Bounds.Y;
+				int nodeTop = e.Node.Bounds.Y;
 
-				e.Graphics.DrawImage(Resources.SkypeIcon, 2, level1 - 1, 16, 16);
+				e.Graphics.DrawImage(Resources.SkypeIcon, 2, nodeTop - 1, 16, 16);
 
 				e.Graphics.DrawString(SkypeCleanupText,
 					new Font("Tahoma", 8f, FontStyle.Bold),
 					new SolidBrush(Color.FromArgb(19, 109, 236)),
-					20f, level1);
+					20f, nodeTop);
 				return;
 			}
 			else if (e.Node.Text.ToLower() == InternetExplorerCleanupText.ToLower())
 			{
-				int level1 = e.Node.Bounds.Y;
+				int nodeTop = e.Node.Bounds.Y;
 
-				e.Graphics.DrawImage(Resources.IEIcon, 2, level1 - 1, 16, 16);
+				e.Graphics.DrawImage(Resources.IEIcon, 2, nodeTop - 1, 16, 16);
 
 				e.Graphics.DrawString(InternetExplorerCleanupText,
 					new Font("Tahoma", 8f, FontStyle.Bold),
 					new SolidBrush(Color.FromArgb(19, 109, 236)),
-					20f, level1);
+					20f, nodeTop);
 				return;
 			}
 			else if (e.Node.Text.ToLower() == FirefoxCleanupText.ToLower())
 			{
-				int level1 = e.Node.Bounds.Y;
+				int nodeTop = e.Node.Bounds.Y;
 
-				e.Graphics.DrawImage(Resources.FFIcon, 2, level1 - 1, 16, 16);
+				e.Graphics.DrawImage(Resources.FFIcon, 2, nodeTop - 1, 16, 16);
 
 				e.Graphics.DrawString(FirefoxCleanupText,
 					new Font("Tahoma", 8f, FontStyle.Bold),
 					new SolidBrush(Color.FromArgb(19, 109, 236)),
-					20f, level1);
+					20f, nodeTop);
 				return;
 			}
 			else if (e.Node.Text.ToLower() == GoogleChromeCleanupText.ToLower())
 			{
-				int level1 = e.Node.Bounds.Y;
+				int nodeTop = e.Node.Bounds.Y;
 
-				e.Graphics.DrawImage(Resources.GHIcon, 2, level1 - 1, 16, 16);
+				e.Graphics.DrawImage(Resources.GHIcon, 2, nodeTop - 1, 16, 16);
 
 				e.Graphics.DrawString(GoogleChromeCleanupText,
 					new Font("Tahoma", 8f, FontStyle.Bold),
 					new SolidBrush(Color.FromArgb(19, 109, 236)),
-					20f, level1);
+					20f, nodeTop);
 				return;
 			}
 			else
@@ -513,7 +510,7 @@ namespace SytaVik
 				if (parent.Text.ToLower() == FileSystemCleanupText.ToLower() ||
 					parent.Text.ToLower() == WindowsExplorerCleanupText.ToLower())
 				{
-					List<TreeNode> nodes0 = this.GetNodeByParentName(new string[]{
+					List<TreeNode> allLeaves = this.GetNodeByParentName(new string[]{
 						PowerActionsText,
 						OrganizerText,
 						FileSystemCleanupText,
@@ -526,7 +523,7 @@ namespace SytaVik
 
 					// The node that triggered the change is skipped so it stays enabled and can be
 					// unchecked again.
-					foreach (TreeNode node in nodes0)
+					foreach (TreeNode node in allLeaves)
 						if (node != e.Node)
                             SetNodeState(node, !e.Node.Checked );
 				}
@@ -541,7 +538,7 @@ namespace SytaVik
 					e.Node.Text.ToLower() == "Autocomplete form history".ToLower()))
 				{
 
-					List<TreeNode> nodes1 = GetNodeByName(parent, new string[]{
+					List<TreeNode> ieLeaves = GetNodeByName(parent, new string[]{
 						"Temporary Internet files",
 						"History",
 						"Cookies",
@@ -552,14 +549,14 @@ namespace SytaVik
 					});
 
 					// Saved passwords.
-					bool state = this.HasChecked(nodes1);
+					bool state = this.HasChecked(ieLeaves);
 
-					List<TreeNode> nodes2 = GetNodeByName(parent, new string[]{
+					List<TreeNode> passwordLeaves = GetNodeByName(parent, new string[]{
 						"Saved passwords",
 						"Passwords"
 					});
 
-					this.SetState(nodes2, !state);
+					this.SetState(passwordLeaves, !state);
 				}
 			}
 		}

@@ -9,7 +9,7 @@ namespace SytaVik
         private IContainer components;
         private NumericTextBox numBoxWarnTime_Seconds;
         private CheckBox chbxWarnVisibility;
-        private int _dummyInt;
+        private int _warningSeconds;
         public bool WarningVisibilityFlag
         {
             get
@@ -25,14 +25,14 @@ namespace SytaVik
         {
             get
             {
-                this._dummyInt = 0;
-                int.TryParse(this.numBoxWarnTime_Seconds.Text, out this._dummyInt);
-                return this._dummyInt;
+                this._warningSeconds = 0;
+                int.TryParse(this.numBoxWarnTime_Seconds.Text, out this._warningSeconds);
+                return this._warningSeconds;
             }
             set
             {
-                this._dummyInt = value;
-                this.numBoxWarnTime_Seconds.Text = this._dummyInt.ToString();
+                this._warningSeconds = value;
+                this.numBoxWarnTime_Seconds.Text = this._warningSeconds.ToString();
             }
         }
         public WarningSettingControl() 
