@@ -314,8 +314,8 @@ namespace SytaVik
         }
 
         /// <summary>
-        /// Setting DialogResult to None on failure keeps the dialog open despite the button's own OK
-        /// result.
+        /// The button has no DialogResult of its own, so a failed validation keeps the dialog open
+        /// on its step; only a valid Finish sets OK and closes it.
         /// </summary>
         private void btnFinish_MouseClick(object sender, MouseEventArgs e)
         {
@@ -396,7 +396,7 @@ namespace SytaVik
             this.btnFinish._SourceImg = SytaVik.Properties.Resources.DialogButtons;
             this.btnFinish.AllowRightClick = false;
             this.btnFinish.BackColor = System.Drawing.Color.Transparent;
-            this.btnFinish.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.btnFinish.DialogResult = System.Windows.Forms.DialogResult.None;
             this.btnFinish.IsDefault = true;
             this.btnFinish.IsEnabled = true;
             this.btnFinish.IsResizable = false;

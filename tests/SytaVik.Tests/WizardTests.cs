@@ -82,6 +82,33 @@ namespace SytaVik.Tests
         }
 
         [Fact]
+        public void RefusedFinishKeepsTheShownWizardOpen()
+        {
+            ShowMainForm();
+            TaskAddEditForm form = new TaskAddEditForm(false, null);
+            string caption = null;
+            bool closed = false;
+            bool openAfterRefusal = false;
+            form.FormClosed += delegate { closed = true; };
+            DialogResult result = DialogResult.None;
+            AnswerDialog<TaskAddEditForm>(() => result = form.ShowDialog(), wizard =>
+            {
+                Leaf(wizard, "Power actions", "Shutdown").Checked = true;
+                Find<PNGButton>(wizard, "btnNext").PerformClick();
+                caption = NextCaption(wizard, "btnFinish");
+                openAfterRefusal = !closed && wizard.Visible && wizard.DialogResult == DialogResult.None;
+                Find<TextBox>(wizard, "textBoxMinuteAfter").Text = "1";
+                Find<PNGButton>(wizard, "btnFinish").PerformClick();
+            });
+
+            Assert.Equal("ERROR_CAPTION_STEP_6", caption);
+            Assert.True(openAfterRefusal);
+            Assert.Equal(DialogResult.OK, result);
+            Assert.IsType<ShutdownAction>(Assert.Single(form.Task.Actions));
+            Assert.Equal(1, form.Task.MValueAfter);
+        }
+
+        [Fact]
         public void EditedTaskKeepsItsIdentityAndTakesTheNewValues()
         {
             ShowMainForm();
